@@ -222,8 +222,10 @@ namespace LibControls
                 rw += absSina * w;
                 rh += absCosa * w;
             }
-            int nrw = (int)Math.Ceiling(rw);
-            int nrh = (int)Math.Ceiling(rh);
+            // Rounding first drops floating-point noise such as cos 90° = 6e-17, which would
+            // otherwise add a pixel.
+            int nrw = (int)Math.Ceiling(Math.Round(rw, 6));
+            int nrh = (int)Math.Ceiling(Math.Round(rh, 6));
             Bitmap target = new Bitmap(nrw, nrh);
             using (Graphics g = Graphics.FromImage(target))
             {

@@ -64,7 +64,7 @@ namespace LibControls
             {
                 imgpic.DrawImage(this.visiImage, new Rectangle(347, 0, 313, 235));
             }
-            img = Image.GetInstance(mainImg, System.Drawing.Imaging.ImageFormat.Png);
+            img = Image.GetInstance(ToPng(mainImg));
             pr.Add(img);
             document.Add(pr);
             // The same paragraph object is reused as a carrier: fill it, add it, then clear it so
@@ -72,7 +72,7 @@ namespace LibControls
             pr.Clear();
             iTextSharp.text.Table ht = new iTextSharp.text.Table(2);
             ht.BorderWidth = 0;
-            ht.WidthPercentage = 100;
+            ht.Width = 100;
             ht.Padding = 0;
             // Negative spacing pulls the two-cell caption row up under the composite image.
             ht.Spacing = -20;
@@ -94,7 +94,7 @@ namespace LibControls
                 Graphics gp = Graphics.FromImage(bp);
                 gp.DrawImage(Tupian(this.GetFileName), new Rectangle(0, 0, 280, 210));
                 imageURL.Dispose();
-                Image singleVisualImage = Image.GetInstance(bp, System.Drawing.Imaging.ImageFormat.Png);
+                Image singleVisualImage = Image.GetInstance(ToPng(bp));
 
                 singleVisualImage.Alignment = Image.ALIGN_CENTER;
                 pr.Add(singleVisualImage);
@@ -113,7 +113,7 @@ namespace LibControls
             document.Add(String);
           
             document.Add(new Paragraph("\r\n"));
-            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
             document.Add(chunk);
             document.Add(new Paragraph("\r"));
@@ -127,7 +127,7 @@ namespace LibControls
             // one eighth of the table width.
             int[] widthsGeneral = { 88, 102, 90, 40 };
             table.SetWidths(widthsGeneral);
-            table.WidthPercentage = 100;
+            table.Width = 100;
             table.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
             table.AddCell(new Phrase(getFileName, font));
             table.AddCell(new Phrase("", Boldfont));
@@ -171,7 +171,7 @@ namespace LibControls
 
 
             Paragraph paragraph = new Paragraph();
-            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk1.SetUnderline(1, -2);
             paragraph.Add(chunk1);
             document.Add(paragraph);
@@ -184,7 +184,7 @@ namespace LibControls
             // Pins the bitmap to 96 dpi instead of the screen resolution it was created with.
             bitmap.SetResolution(96, 96);
             g.DrawImage(this.drawAllRectImages, 0, 0, (int)(384 * x), (int)(288 * x));
-            Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+            Image staticRectImage = Image.GetInstance(ToPng(bitmap));
             // The iText image has already been built from the bitmap at this point, so the bitmap
             // can be released.
             bitmap.Dispose();
@@ -212,7 +212,7 @@ namespace LibControls
                 table1.DefaultHorizontalAlignment = (1);
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
-                table1.WidthPercentage = 100;
+                table1.Width = 100;
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_temp"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_emiss"), font));
@@ -250,7 +250,7 @@ namespace LibControls
                     document.NewPage();
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     // Each table holds at most two lines. After every pair it is replaced by a
@@ -262,7 +262,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -301,7 +301,7 @@ namespace LibControls
                                 // many images as ListLineData, in the same order. Each chart is
                                 // resized to 330 x 160.
                                 gp.DrawImage(GetCharImage[k], 0, 0, 330, 160);
-                                Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                                Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -315,7 +315,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // After the j++, j is the index of the pair's second line (1, 3, 5, ...).
                         // j % 3 == 2 holds for 5, 11, 17, so a page break follows every third
@@ -345,7 +345,7 @@ namespace LibControls
                     document.NewPage();
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -354,7 +354,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -390,7 +390,7 @@ namespace LibControls
                                 // getBackedImage is indexed like ListRectData and must be at least
                                 // as long.
                                 gp.DrawImage(getBackedImage[k], 0, 0, 330, 160);
-                                Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                                Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -405,7 +405,7 @@ namespace LibControls
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
 
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Uses the same pairing and page rule as the lines. Here a new page also
                         // starts with a blank paragraph.
@@ -458,13 +458,13 @@ namespace LibControls
             {
                 imgpic.DrawImage(this.ReportList[i].VisualImage, new Rectangle(347, 0, 313, 235));
             }
-            img = Image.GetInstance(mainImg, System.Drawing.Imaging.ImageFormat.Png);
+            img = Image.GetInstance(ToPng(mainImg));
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
             iTextSharp.text.Table ht = new iTextSharp.text.Table(2);
             ht.BorderWidth = 0;
-            ht.WidthPercentage = 100;
+            ht.Width = 100;
             ht.Padding = 0;
             ht.Spacing = -20;
             ht.DefaultCellBorderWidth = 0;
@@ -487,7 +487,7 @@ namespace LibControls
                 // Tupian stores its result in imageURL, so disposing the field releases the same
                 // bitmap that was just drawn.
                 imageURL.Dispose();
-                Image singleVisualImage = Image.GetInstance(bp, System.Drawing.Imaging.ImageFormat.Png);
+                Image singleVisualImage = Image.GetInstance(ToPng(bp));
 
                 singleVisualImage.Alignment = Image.ALIGN_CENTER;
                 pr.Add(singleVisualImage);
@@ -505,7 +505,7 @@ namespace LibControls
             Chunk String = new Chunk(ReportList[i].deviceDesc, highlightFont);
             document.Add(String);
             document.Add(new Paragraph("\r\n"));
-            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
             document.Add(chunk);
             document.Add(new Paragraph("\r"));
@@ -514,7 +514,7 @@ namespace LibControls
             table.Cellpadding = 2;
             int[] widthsGeneral = { 88, 102, 90, 40 };
             table.SetWidths(widthsGeneral);
-            table.WidthPercentage = 100;
+            table.Width = 100;
             table.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
             table.AddCell(new Phrase(ReportList[i].GetFileName, font));
             table.AddCell(new Phrase("", Boldfont));
@@ -559,7 +559,7 @@ namespace LibControls
             document.Add(pr);
             pr.Clear();
             Paragraph paragraph = new Paragraph();
-            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk1.SetUnderline(1, -2);
             paragraph.Add(chunk1);
             document.Add(paragraph);
@@ -569,7 +569,7 @@ namespace LibControls
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             bitmap.SetResolution(96, 96);
             g.DrawImage(ReportList[i].DrawAllRectImages, 0, 0, (int)(384 * x), (int)(288 * x));
-            Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+            Image staticRectImage = Image.GetInstance(ToPng(bitmap));
             bitmap.Dispose();
             g.Dispose();
 
@@ -595,7 +595,7 @@ namespace LibControls
                 table1.DefaultHorizontalAlignment = (1);
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
-                table1.WidthPercentage = 100;
+                table1.Width = 100;
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_temp"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_emiss"), font));
@@ -627,7 +627,7 @@ namespace LibControls
                     document.NewPage();
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -636,7 +636,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -670,7 +670,7 @@ namespace LibControls
                                 Graphics gp = Graphics.FromImage(bp1);
                                 gp.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                                 gp.DrawImage(ReportList[i].GetCharImage[k], 0, 0, 330, 160);
-                                Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                                Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -684,7 +684,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Page break after every third pair, at j = 5, 11, 17, while more lines
                         // remain.
@@ -709,7 +709,7 @@ namespace LibControls
                     document.NewPage();
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -718,7 +718,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -754,7 +754,7 @@ namespace LibControls
                                 // ReportList[i].GetBackedImage must hold at least one image per
                                 // area, in area order.
                                 gp.DrawImage(ReportList[i].GetBackedImage[k], 0, 0, 330, 160);
-                                Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                                Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -769,7 +769,7 @@ namespace LibControls
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
 
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Same page rule as for lines. A blank paragraph follows every pair,
                         // including the last.
@@ -792,6 +792,18 @@ namespace LibControls
 
         #endregion
         #region 创建RTF文件
+        /// <summary>
+        /// PNG bytes of a bitmap, the form in which iTextSharp takes it.
+        /// </summary>
+        private static byte[] ToPng(System.Drawing.Image image)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
         /// <summary>
         /// Evaluated once when the type is initialised. Tupian builds picture paths from this
         /// value.
@@ -854,7 +866,7 @@ namespace LibControls
                 underlineFont = new Font(baseFont, 12);
             }
 
-            Font highlightFont = new Font(baseChinese, 12, Font.BOLD);
+            Font highlightFont = new Font(baseChinese, 12, iTextSharp.text.Font.BOLD);
 
             #region 角头
             // The page header has three cells in the ratio 10 : 20 : 10, holding the picture date,
@@ -863,7 +875,7 @@ namespace LibControls
             table.Border = 0;
             table.Cellspacing = 0;
             table.Cellpadding = 0;
-            table.WidthPercentage = 100;
+            table.Width = 100;
             int[] Txtwidths = { 10, 20, 10 };
             table.SetWidths(Txtwidths);
 
@@ -879,7 +891,7 @@ namespace LibControls
             }
             else
             {
-                cell = new Cell(new Phrase(getPictureTime.Substring(0, 10), new Font(baseChinese, 12, Font.BOLD)));
+                cell = new Cell(new Phrase(getPictureTime.Substring(0, 10), new Font(baseChinese, 12, iTextSharp.text.Font.BOLD)));
             }
             //设置单元格表框是否可见
             cell.Border = 0;
@@ -893,7 +905,7 @@ namespace LibControls
             //标题 
 
             Cell cell2 = new Cell();
-            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseChinese, 12, Font.BOLD)));
+            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseChinese, 12, iTextSharp.text.Font.BOLD)));
             //设置单元格表框是否可见
             cell2.Border = 0;
 
@@ -932,7 +944,7 @@ namespace LibControls
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoHeight, logoWidth);
                
-                Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+                Image staticRectImage = Image.GetInstance(ToPng(bitmap));
                 staticRectImage.Alignment = (Image.ALIGN_RIGHT);
                 bitmap.Dispose();
                 g.Dispose();
@@ -947,7 +959,7 @@ namespace LibControls
             else
             {
                 // Without a logo, a run of spaces keeps the third header column at its width.
-                Cell cell1 = new Cell(new Phrase("                                       ", new Font(baseChinese, 16, Font.BOLD)));
+                Cell cell1 = new Cell(new Phrase("                                       ", new Font(baseChinese, 16, iTextSharp.text.Font.BOLD)));
                 cell1.Border = 0;
                 cell1.HorizontalAlignment = (Cell.ALIGN_LEFT);
                 cell1.VerticalAlignment = (Cell.ALIGN_TOP);
@@ -984,7 +996,7 @@ namespace LibControls
             Phrase p2 = new Phrase();
             if (textBox_newReport.Text != null)
             {
-                p2.Add(new Chunk(textBox_newReport.Text, new Font(baseChinese, 26, Font.BOLD)));
+                p2.Add(new Chunk(textBox_newReport.Text, new Font(baseChinese, 26, iTextSharp.text.Font.BOLD)));
                 p1.SetAlignment("center");
             }
             else
@@ -1013,7 +1025,7 @@ namespace LibControls
             // The label column gets one third of the width and the value column two thirds.
             int[] widths3 = { 50, 100 };          
             t3.SetWidths(widths3);
-            t3.WidthPercentage = (100);
+            t3.Width = (100);
             // Label texts are read from the on-screen labels, so they follow the current UI
             // language.
             t3.AddCell(new Phrase(label_company.Text, headFont));
@@ -1029,7 +1041,7 @@ namespace LibControls
             document.Add(t3);
             document.Add(p3_1);
 
-            Image img2 = Image.GetInstance(LibControls.Properties.Resources.line, System.Drawing.Imaging.ImageFormat.Png);
+            Image img2 = Image.GetInstance(ToPng(LibControls.Properties.Resources.line));
             // Stretches the separator to the text width. On A4, document.Right is 595 - 50 = 545,
             // and minus 50 gives 495 points. The image height is kept.
             img2.ScaleAbsolute(document.Right - 50f, img2.Height);//添加装饰用的横线图片，通过修改宽度自适应页面长度
@@ -1043,7 +1055,7 @@ namespace LibControls
             t4.Cellpadding = 2;
             t4.DefaultHorizontalAlignment = (1);
             t4.SetWidths(widths3);
-            t4.WidthPercentage = (100);
+            t4.Width = (100);
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_manufacturer"), headFont));
             t4.AddCell(new Phrase(metername.Text, headFont));
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_model"), headFont));
@@ -1066,7 +1078,7 @@ namespace LibControls
             t5.Cellpadding = 2;
             t5.DefaultHorizontalAlignment = (1);
             t5.SetWidths(widths3);
-            t5.WidthPercentage = (100);
+            t5.Width = (100);
             t5.AddCell(new Phrase(label_customerName.Text, headFont));
             t5.AddCell(new Phrase(textBox_name.Text, headFont));
             t5.AddCell(new Phrase(label_address.Text, headFont));
@@ -1176,13 +1188,13 @@ namespace LibControls
                 textFont = new Font(baseFontText, 18);
                 underlineFont = new Font(baseFontText, 12);
             }
-            Font highlightFont = new Font(baseFont, 12, Font.BOLD);
+            Font highlightFont = new Font(baseFont, 12, iTextSharp.text.Font.BOLD);
             #region 角头
             iTextSharp.text.Table table = new iTextSharp.text.Table(3, 1);
             table.Border = 0;
             table.Cellspacing = 0;
             table.Cellpadding = 0;
-            table.WidthPercentage = 100;
+            table.Width = 100;
             int[] Txtwidths = { 10, 20, 10 };
             table.SetWidths(Txtwidths);
             Cell cell = new Cell();
@@ -1197,7 +1209,7 @@ namespace LibControls
             }
             else
             {
-                cell = new Cell(new Phrase(getPictureTime.Substring(0, 10), new Font(baseFont, 10, Font.BOLD)));
+                cell = new Cell(new Phrase(getPictureTime.Substring(0, 10), new Font(baseFont, 10, iTextSharp.text.Font.BOLD)));
             }
             //设置单元格表框是否可见
             cell.Border = 0;
@@ -1208,7 +1220,7 @@ namespace LibControls
             table.AddCell(cell);
             //标题 
             Cell cell2 = new Cell();
-            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseFont, 10, Font.BOLD)));
+            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseFont, 10, iTextSharp.text.Font.BOLD)));
             //设置单元格表框是否可见
             cell2.Border = 0;
 
@@ -1242,7 +1254,7 @@ namespace LibControls
                 Graphics g = Graphics.FromImage(bitmap);
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoHeight, logoWidth);
-                Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+                Image staticRectImage = Image.GetInstance(ToPng(bitmap));
                 staticRectImage.Alignment = (Image.ALIGN_RIGHT);
                 bitmap.Dispose();
                 g.Dispose();
@@ -1255,7 +1267,7 @@ namespace LibControls
             }
             else
             {
-                Cell cell1 = new Cell(new Phrase("                                       ", new Font(baseFont, 16, Font.BOLD)));
+                Cell cell1 = new Cell(new Phrase("                                       ", new Font(baseFont, 16, iTextSharp.text.Font.BOLD)));
                 cell1.Border = 0;
                 cell1.HorizontalAlignment = (Cell.ALIGN_LEFT);
                 cell1.VerticalAlignment = (Cell.ALIGN_TOP);
@@ -1276,7 +1288,7 @@ namespace LibControls
             Phrase p2 = new Phrase();
             if (textBox_newReport.Text != null)
             {
-                p2.Add(new Chunk(textBox_newReport.Text, new Font(baseFont, 26, Font.BOLD)));
+                p2.Add(new Chunk(textBox_newReport.Text, new Font(baseFont, 26, iTextSharp.text.Font.BOLD)));
                 p1.SetAlignment("center");
             }
             else
@@ -1301,7 +1313,7 @@ namespace LibControls
             t3.DefaultHorizontalAlignment = (1);
             int[] widths3 = { 50, 100 };          
             t3.SetWidths(widths3);
-            t3.WidthPercentage = (100);
+            t3.Width = (100);
             t3.AddCell(new Phrase(label_company.Text, headFont));
             t3.AddCell(new Phrase(textBox_company.Text, headFont));
             t3.AddCell(new Phrase(label_companyAddress.Text, headFont));
@@ -1314,7 +1326,7 @@ namespace LibControls
             t3.AddCell(new Phrase(textBox_email.Text, headFont));
             document.Add(t3);
             document.Add(p3_1);
-            Image img2 = Image.GetInstance(LibControls.Properties.Resources.line, System.Drawing.Imaging.ImageFormat.Png);
+            Image img2 = Image.GetInstance(ToPng(LibControls.Properties.Resources.line));
             // The separator is stretched to 545 - 50 = 495 points on A4.
             img2.ScaleAbsolute(document.Right - 50f, img2.Height);//添加装饰用的横线图片，通过修改宽度自适应页面长度
             document.Add(img2);
@@ -1327,7 +1339,7 @@ namespace LibControls
             t4.Cellpadding = 2;
             t4.DefaultHorizontalAlignment = (1);
             t4.SetWidths(widths3);
-            t4.WidthPercentage = (100);
+            t4.Width = (100);
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_manufacturer"), headFont));
             t4.AddCell(new Phrase(metername.Text, headFont));
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_model"), headFont));
@@ -1349,7 +1361,7 @@ namespace LibControls
             t5.Cellpadding = 2;
             t5.DefaultHorizontalAlignment = (1);
             t5.SetWidths(widths3);
-            t5.WidthPercentage = (100);
+            t5.Width = (100);
             t5.AddCell(new Phrase(label_customerName.Text, headFont));
             t5.AddCell(new Phrase(textBox_name.Text, headFont));
             t5.AddCell(new Phrase(label_address.Text, headFont));
@@ -1429,13 +1441,13 @@ namespace LibControls
                 imgpic.DrawImage(this.visiImage, new Rectangle(274, 0, 230, 173));
             }
 
-            img = Image.GetInstance(mainImg, System.Drawing.Imaging.ImageFormat.Png);
+            img = Image.GetInstance(ToPng(mainImg));
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
             iTextSharp.text.Table ht = new iTextSharp.text.Table(2);
             ht.BorderWidth = 0;
-            ht.WidthPercentage = 100;
+            ht.Width = 100;
             ht.Padding = 0;
             ht.Spacing = -20;
             ht.DefaultCellBorderWidth = 0;
@@ -1452,7 +1464,7 @@ namespace LibControls
                 Graphics gp = Graphics.FromImage(bp);
                 gp.DrawImage(Tupian(this.GetFileName), new Rectangle(0, 0, 280, 210));
                 imageURL.Dispose();
-                Image singleVisualImage = Image.GetInstance(bp, System.Drawing.Imaging.ImageFormat.Png);
+                Image singleVisualImage = Image.GetInstance(ToPng(bp));
                 singleVisualImage.Alignment = Image.ALIGN_CENTER;
                 pr.Add(singleVisualImage);
                 document.Add(pr);
@@ -1469,7 +1481,7 @@ namespace LibControls
             Chunk String = new Chunk(deviceDesc, highlightFont);
             document.Add(String);
             document.Add(new Paragraph("\n"));
-            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
             document.Add(chunk);
             iTextSharp.text.Table table = new iTextSharp.text.Table(4, 5);
@@ -1479,7 +1491,7 @@ namespace LibControls
             // width.
             int[] widthsGeneral = { 80, 100, 90, 60 };
             table.SetWidths(widthsGeneral);
-            table.WidthPercentage = 100;
+            table.Width = 100;
             table.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
             table.AddCell(new Phrase(getFileName, font));
             table.AddCell(new Phrase("", Boldfont));
@@ -1519,7 +1531,7 @@ namespace LibControls
             // The analysis part starts on its own page.
             document.NewPage();
             Paragraph paragraph = new Paragraph();
-            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk1.SetUnderline(1, -2);
             paragraph.Add(chunk1);
             document.Add(paragraph);
@@ -1533,7 +1545,7 @@ namespace LibControls
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             bitmap.SetResolution(96, 96);
             g.DrawImage(this.drawAllRectImages, 0, 0, x, y);
-            Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+            Image staticRectImage = Image.GetInstance(ToPng(bitmap));
             bitmap.Dispose();
             g.Dispose();
             pr.Add(staticRectImage);
@@ -1557,7 +1569,7 @@ namespace LibControls
                 table1.DefaultHorizontalAlignment = (1);
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
-                table1.WidthPercentage = 100;
+                table1.Width = 100;
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_temp"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_emiss"), font));
@@ -1591,7 +1603,7 @@ namespace LibControls
                 {
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -1600,7 +1612,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -1647,7 +1659,7 @@ namespace LibControls
                             }
                         }
 
-                        Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                        Image bmpImg = Image.GetInstance(ToPng(bp1));
                         p10.Add(bmpImg);
 
                         document.Add(table1);
@@ -1659,7 +1671,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Page break after every third pair (j = 5, 11, 17) while more lines
                         // remain. Otherwise a blank paragraph separates pairs, except after the
@@ -1697,7 +1709,7 @@ namespace LibControls
                 {
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\n");
+                    p10.Add(new Chunk(XLtxt + "\n", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -1706,7 +1718,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -1751,7 +1763,7 @@ namespace LibControls
                             }
                         }
 
-                        Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                        Image bmpImg = Image.GetInstance(ToPng(bp1));
                         p10.Add(bmpImg);
                         document.Add(table1);
                         document.Add(p10);
@@ -1762,7 +1774,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Same page rule as for lines, but no blank paragraph is added between
                         // pairs.
@@ -1802,13 +1814,13 @@ namespace LibControls
             {
                imgpic.DrawImage(ReportList[i].VisualImage, new Rectangle(274, 0, 230, 173));
             }
-            img = Image.GetInstance(mainImg, System.Drawing.Imaging.ImageFormat.Png);
+            img = Image.GetInstance(ToPng(mainImg));
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
             iTextSharp.text.Table ht = new iTextSharp.text.Table(2);
             ht.BorderWidth = 0;
-            ht.WidthPercentage = 100;
+            ht.Width = 100;
             ht.Padding = 0;
             ht.Spacing = -20;
             ht.DefaultCellBorderWidth = 0;
@@ -1828,7 +1840,7 @@ namespace LibControls
                 Graphics gp = Graphics.FromImage(bp);
                 gp.DrawImage(imageURL, new Rectangle(0, 0, 280, 210));
                 imageURL.Dispose();
-                Image singleVisualImage = Image.GetInstance(bp, System.Drawing.Imaging.ImageFormat.Png);
+                Image singleVisualImage = Image.GetInstance(ToPng(bp));
 
                 singleVisualImage.Alignment = Image.ALIGN_CENTER;
                 pr.Add(singleVisualImage);
@@ -1846,7 +1858,7 @@ namespace LibControls
             Chunk String = new Chunk(ReportList[i].deviceDesc, highlightFont);
             document.Add(String);
             document.Add(new Paragraph("\r\n"));
-            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
             document.Add(chunk);
             iTextSharp.text.Table table = new iTextSharp.text.Table(4, 5);
@@ -1854,7 +1866,7 @@ namespace LibControls
             table.Cellpadding = 2;
             int[] widthsGeneral = { 80, 100, 90, 60 };
             table.SetWidths(widthsGeneral);
-            table.WidthPercentage = 100;
+            table.Width = 100;
             table.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
             table.AddCell(new Phrase(ReportList[i].GetFileName, font));
             table.AddCell(new Phrase("", Boldfont));
@@ -1896,7 +1908,7 @@ namespace LibControls
             // The analysis part of each entry starts on its own page.
             document.NewPage();
             Paragraph paragraph = new Paragraph();
-            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, Font.BOLD));
+            Chunk chunk1 = new Chunk(PCIRMeter.LangSub.thisLangString("reportPage_ad_any"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk1.SetUnderline(1, -2);
             paragraph.Add(chunk1);
             document.Add(paragraph);
@@ -1908,7 +1920,7 @@ namespace LibControls
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             bitmap.SetResolution(96, 96);
             g.DrawImage(ReportList[i].DrawAllRectImages, 0, 0, x, y);
-            Image staticRectImage = Image.GetInstance(bitmap, System.Drawing.Imaging.ImageFormat.Png);
+            Image staticRectImage = Image.GetInstance(ToPng(bitmap));
             bitmap.Dispose();
             g.Dispose();
             pr.Add(staticRectImage);
@@ -1930,7 +1942,7 @@ namespace LibControls
                 table1.DefaultHorizontalAlignment = (1);
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
-                table1.WidthPercentage = 100;
+                table1.Width = 100;
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_temp"), font));
                 table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_3_emiss"), font));
@@ -1963,7 +1975,7 @@ namespace LibControls
                 {
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\r");
+                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -1972,7 +1984,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -2019,7 +2031,7 @@ namespace LibControls
                             }
                         }
 
-                        Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                        Image bmpImg = Image.GetInstance(ToPng(bp1));
                         p10.Add(bmpImg);
 
                         document.Add(table1);
@@ -2031,7 +2043,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Page break after every third pair while more lines remain.
                         if (j % 3 == 2 && j < ReportList[i].ReportList_LineList.Count - 1)
@@ -2057,7 +2069,7 @@ namespace LibControls
                     document.NewPage();
                     string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(XLtxt + "\n");
+                    p10.Add(new Chunk(XLtxt + "\n", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -2066,7 +2078,7 @@ namespace LibControls
                     table1.DefaultHorizontalAlignment = (1);
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
-                    table1.WidthPercentage = 100;
+                    table1.Width = 100;
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("irControl_sn"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                     table1.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -2110,7 +2122,7 @@ namespace LibControls
                             }
                         }
 
-                        Image bmpImg = Image.GetInstance(bp1, System.Drawing.Imaging.ImageFormat.Png);
+                        Image bmpImg = Image.GetInstance(ToPng(bp1));
                         p10.Add(bmpImg);
                         document.Add(table1);
                         document.Add(p10);
@@ -2121,7 +2133,7 @@ namespace LibControls
                         table1.Cellpadding = 2;
                         table1.DefaultHorizontalAlignment = (1);
                         table1.SetWidths(widthsHead2);
-                        table1.WidthPercentage = 100;
+                        table1.Width = 100;
                         j++;
                         // Same page rule as for lines, and no separator paragraph between pairs.
                         if (j % 3 == 2 && j < ReportList[i].ReportList_RectList.Count - 1)
