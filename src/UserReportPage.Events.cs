@@ -68,9 +68,10 @@ namespace LibControls
 
         private void richTextBox_cLabel_summary_Leave(object sender, EventArgs e)
         {
-            // A TextChangeEvent handler must be attached. The event is invoked without a null
-            // check, so with no handler it throws NullReferenceException.
-            TextChangeEvent(sender, e);
+            if (TextChangeEvent != null)
+            {
+                TextChangeEvent(sender, e);
+            }
         }
         private void SaveSettingToFile(string url)
         {
@@ -123,8 +124,8 @@ namespace LibControls
         {
 
             // Pictures are looked up in the Text folder under the startup path.
-            string TuPath = abcsss + "\\Text";  //图片所在的“文件夹名称”
-            string pic = TuPath + "\\" + tupianName; //将变量拼接起来
+            string TuPath = System.IO.Path.Combine(abcsss, "Text");  //图片所在的“文件夹名称”
+            string pic = System.IO.Path.Combine(TuPath, tupianName); //将变量拼接起来
             if (System.IO.File.Exists(pic))
             {
                  // The file is copied into a new Bitmap and the loaded image is disposed at once,
@@ -168,6 +169,7 @@ namespace LibControls
 
         private void pictureBox_logo_MouseDown(object sender, MouseEventArgs e)
         {
+            BinFrom();
         }
         private void BinFrom()
         {

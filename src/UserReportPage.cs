@@ -124,6 +124,15 @@ namespace LibControls
 		private Label label_address;
 		public RichTextBox richTextBox_cLabel_summary;
 		private CLabel cLabel_summary;
+		private CMenuStrips cMenuStrips_Table;
+		private ToolStripMenuItem toolStripMenuItem_copy;
+		private ToolStripMenuItem toolStripMenuItem_paste;
+		private CMenuStrips cMenuStrips_Table1;
+		private ToolStripMenuItem toolStripMenuItem_copy1;
+		private ToolStripMenuItem toolStripMenuItem_paste1;
+		private CMenuStrips cMenuStrips_Table2;
+		private ToolStripMenuItem toolStripMenuItem_copy2;
+		private ToolStripMenuItem toolStripMenuItem_paste2;
 		/// <summary>
 		/// Appended unchanged after each formatted temperature. For example, 36.46 with the F1
 		/// format and this unit prints as "36.5" followed by the unit.
@@ -249,6 +258,15 @@ namespace LibControls
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             this.cButtonEx_cancel = new LibControls.CButtonEx(this.components);
             this.cButtonEx_yes = new LibControls.CButtonEx(this.components);
+            this.cMenuStrips_Table = new LibControls.CMenuStrips(this.components);
+            this.toolStripMenuItem_copy = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_paste = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuStrips_Table1 = new LibControls.CMenuStrips(this.components);
+            this.toolStripMenuItem_copy1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_paste1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuStrips_Table2 = new LibControls.CMenuStrips(this.components);
+            this.toolStripMenuItem_copy2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_paste2 = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer_report.Panel1.SuspendLayout();
             this.splitContainer_report.Panel2.SuspendLayout();
             this.splitContainer_report.SuspendLayout();
@@ -269,6 +287,9 @@ namespace LibControls
             this.panel_zj.SuspendLayout();
             this.panel_down1.SuspendLayout();
             this.tableLayoutPanel4.SuspendLayout();
+            this.cMenuStrips_Table.SuspendLayout();
+            this.cMenuStrips_Table1.SuspendLayout();
+            this.cMenuStrips_Table2.SuspendLayout();
             this.SuspendLayout();
             // 
             // splitContainer_report
@@ -308,6 +329,7 @@ namespace LibControls
             this.tableLayoutPanel1.Controls.Add(this.talkTime, 0, 7);
             this.tableLayoutPanel1.Controls.Add(this.label3, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.textBox_newReport, 0, 1);
+            this.tableLayoutPanel1.ContextMenuStrip = this.cMenuStrips_Table2;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // label1
@@ -458,6 +480,7 @@ namespace LibControls
             this.tableLayoutPanel3.Controls.Add(this.label_companyAddress, 0, 1);
             this.tableLayoutPanel3.Controls.Add(this.label_companyCity, 0, 2);
             this.tableLayoutPanel3.Controls.Add(this.textBox_company, 1, 0);
+            this.tableLayoutPanel3.ContextMenuStrip = this.cMenuStrips_Table1;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
             // panel5
@@ -595,6 +618,7 @@ namespace LibControls
             this.tableLayoutPanel2.Controls.Add(this.label_address, 0, 1);
             this.tableLayoutPanel2.Controls.Add(this.label_city, 0, 2);
             this.tableLayoutPanel2.Controls.Add(this.textBox_name, 1, 0);
+            this.tableLayoutPanel2.ContextMenuStrip = this.cMenuStrips_Table;
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             // 
             // textBox_addressCity
@@ -728,6 +752,61 @@ namespace LibControls
             this.cButtonEx_yes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cButtonEx_cancel_MouseDown);
             this.cButtonEx_yes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.cButtonEx_cancel_MouseUp);
             // 
+            // cMenuStrips_Table
+            // 
+            this.cMenuStrips_Table.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_copy,
+            this.toolStripMenuItem_paste});
+            this.cMenuStrips_Table.Name = "cMenuStrips_Table";
+            this.cMenuStrips_Table.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.cMenuStrips_Table_ItemClicked);
+            // 
+            // toolStripMenuItem_copy
+            // 
+            this.toolStripMenuItem_copy.Name = "toolStripMenuItem_copy";
+            resources.ApplyResources(this.toolStripMenuItem_copy, "toolStripMenuItem_copy");
+            // 
+            // toolStripMenuItem_paste
+            // 
+            this.toolStripMenuItem_paste.Name = "toolStripMenuItem_paste";
+            resources.ApplyResources(this.toolStripMenuItem_paste, "toolStripMenuItem_paste");
+            // 
+            // cMenuStrips_Table1
+            // 
+            this.cMenuStrips_Table1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_copy1,
+            this.toolStripMenuItem_paste1});
+            this.cMenuStrips_Table1.Name = "cMenuStrips_Table1";
+            this.cMenuStrips_Table1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.cMenuStrips_Table1_ItemClicked);
+            this.cMenuStrips_Table1.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.cMenuStrips_Table1_Closed);
+            // 
+            // toolStripMenuItem_copy1
+            // 
+            this.toolStripMenuItem_copy1.Name = "toolStripMenuItem_copy1";
+            resources.ApplyResources(this.toolStripMenuItem_copy1, "toolStripMenuItem_copy1");
+            // 
+            // toolStripMenuItem_paste1
+            // 
+            this.toolStripMenuItem_paste1.Name = "toolStripMenuItem_paste1";
+            resources.ApplyResources(this.toolStripMenuItem_paste1, "toolStripMenuItem_paste1");
+            // 
+            // cMenuStrips_Table2
+            // 
+            this.cMenuStrips_Table2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_copy2,
+            this.toolStripMenuItem_paste2});
+            this.cMenuStrips_Table2.Name = "cMenuStrips_Table2";
+            this.cMenuStrips_Table2.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.cMenuStrips_Table2_ItemClicked);
+            // 
+            // toolStripMenuItem_copy2
+            // 
+            this.toolStripMenuItem_copy2.Name = "toolStripMenuItem_copy2";
+            resources.ApplyResources(this.toolStripMenuItem_copy2, "toolStripMenuItem_copy2");
+            // 
+            // toolStripMenuItem_paste2
+            // 
+            this.toolStripMenuItem_paste2.Name = "toolStripMenuItem_paste2";
+            resources.ApplyResources(this.toolStripMenuItem_paste2, "toolStripMenuItem_paste2");
+            // 
             // UserReportPage
             // 
             resources.ApplyResources(this, "$this");
@@ -759,6 +838,9 @@ namespace LibControls
             this.panel_zj.ResumeLayout(false);
             this.panel_down1.ResumeLayout(false);
             this.tableLayoutPanel4.ResumeLayout(false);
+            this.cMenuStrips_Table.ResumeLayout(false);
+            this.cMenuStrips_Table1.ResumeLayout(false);
+            this.cMenuStrips_Table2.ResumeLayout(false);
             this.ResumeLayout(false);
 
 		}
@@ -769,7 +851,7 @@ namespace LibControls
 
             if (getFileName != null && getFileName != "")
             {
-                textBox_newReport.Text = getFileName.TrimEnd(new System.IO.FileInfo(getFileName).Extension.ToCharArray()) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
+                textBox_newReport.Text = System.IO.Path.ChangeExtension(getFileName, null) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
             }
         }
         /// <summary>
@@ -785,11 +867,10 @@ namespace LibControls
             base.OnLoad(e);
 
             // The title is the file name without its extension, then a space, then a localized
-            // suffix. TrimEnd removes any trailing run of the extension's characters rather than
-            // the extension as one unit, so "a.jpg" becomes "a".
+            // suffix, so "pump.jpg" becomes "pump" and the suffix.
             if (getFileName != null && getFileName != "")
             {
-                textBox_newReport.Text = getFileName.TrimEnd(new System.IO.FileInfo(getFileName).Extension.ToCharArray()) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
+                textBox_newReport.Text = System.IO.Path.ChangeExtension(getFileName, null) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
             }
         }
 
@@ -834,7 +915,7 @@ namespace LibControls
             // title box is overwritten.
             if (getFileName != null && getFileName != "")
             {
-                textBox_newReport.Text = getFileName.TrimEnd(new System.IO.FileInfo(getFileName).Extension.ToCharArray()) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
+                textBox_newReport.Text = System.IO.Path.ChangeExtension(getFileName, null) + " " + PCIRMeter.LangSub.thisLangString("Report_filename");
             }
         }
         #region 属性
