@@ -52,6 +52,24 @@ namespace LibControls.Tests
         }
 
         [Fact]
+        public void PictureBoxStretchesItsImageOverTheWholeBox()
+        {
+            Bitmap red = new Bitmap(2, 2);
+            using (Graphics g = Graphics.FromImage(red))
+            {
+                g.Clear(Color.Red);
+            }
+            CPictureBox picture = new CPictureBox();
+            picture.Size = new Size(40, 30);
+            picture.Image = red;
+
+            Bitmap painted = Paint(picture);
+
+            AssertNear(Color.Red, painted.GetPixel(38, 28));
+            Assert.Equal(Cursors.SizeAll, picture.Cursor);
+        }
+
+        [Fact]
         public void ControlsStyleRotatesMeasuresAndFades()
         {
             Assert.Equal(new Size(50, 100), CControlsStyle.RotateImage(new Bitmap(100, 50), 90).Size);
