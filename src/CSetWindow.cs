@@ -164,6 +164,10 @@ namespace LibControls
             LangSub.THIS_LANG = (LANGTYPE) this.cColorComboBox_lang.SelectedIndex;
             // Only the field is written; the setter already ran when the selection changed.
             this.styleColor = (ColorStyle) this.cColorComboBox_styleSort.SelectedIndex;
+            if (SavedChangeEventsHandler != null)
+            {
+                SavedChangeEventsHandler(this, EventArgs.Empty);
+            }
             this.isclose = true;
             this.timer1.Start();
         }

@@ -48,7 +48,7 @@ namespace LibControls.Example
             }
             tabs.SelectedIndexChanged += (sender, e) => FocusTab();
             CMenuStrips menu = new CMenuStrips();
-            menu.Items.Add("Close tab", null, (sender, e) => { tabs.SelectedIndex = tabs.thisIndexPage; tabs.DeleteTable(); });
+            menu.Items.Add("Close tab", null, (sender, e) => { tabs.SelectedIndex = tabs.thisIndexPage; tabs.DeleteTable(); tabs.SelectedIndex = 0; });
             tabs.ContextMenuStrip = menu;
 
             report.Dock = DockStyle.Fill;
@@ -60,7 +60,7 @@ namespace LibControls.Example
             picture.Image = Infrared(Color.Red);
             tabs.TabPages[1].Controls.Add(option);
             tabs.TabPages[1].Controls.Add(picture);
-            tabs.TabPages[2].Controls.Add(new CPictureBox { Image = Visible(), Dock = DockStyle.Fill });
+            tabs.TabPages[2].Controls.Add(new CPictureBox { Image = VisibleImage(), Dock = DockStyle.Fill });
 
             Controls.AddRange(new Control[] { sort, grouped, settings, tabs });
             FeedReport();
@@ -88,7 +88,7 @@ namespace LibControls.Example
             dialog.SetFormStyle((int)sort.StyleColor);
             dialog.InitialTemperatureControl(report.Temperature);
             dialog.InitLengthControl(report.LengthSort);
-            dialog.FormClosed += (s, args) =>
+            dialog.SavedChangeEventsHandler += (s, args) =>
             {
                 sort.StyleColor = tabs.StyleColor = grouped.StyleColor = option.StyleColor = report.StyleColor = dialog.StyleColor;
                 sort.LangSort = (int)LangSub.THIS_LANG;
@@ -107,7 +107,7 @@ namespace LibControls.Example
             report.GetFileName = "pump.jpg";
             report.GetPictureTime = "2026-12-01 10:20:30";
             report.MainImage = Infrared(Color.Red);
-            report.VisiImage = Visible();
+            report.VisiImage = VisibleImage();
             report.VisualImages = report.VisiImage;
             // The exports read the visible picture from the Text folder beside the program.
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Text"));
@@ -140,7 +140,7 @@ namespace LibControls.Example
         {
             return new ReportListStruct
             {
-                SecondIRImage = Infrared(hot), ColorBarImage = ColourBar(30, 215, LinearGradientMode.Vertical), VisualImage = Visible(),
+                SecondIRImage = Infrared(hot), ColorBarImage = ColourBar(30, 215, LinearGradientMode.Vertical), VisualImage = VisibleImage(),
                 DrawAllRectImages = Annotated(Infrared(hot)), GetCharImage = report.GetCharImage, GetBackedImage = report.GetBakedImage,
                 GetFileName = fileName, GetPictureTime = "2026-12-02 09:15:00", SelectColorImageMaxTemp = maxTemp.ToString("F1"),
                 SelectColorImageMinTemp = "20.0", deviceDesc = fileName, desc = "Checked during the annual survey.", emiss = "0.95",
@@ -177,7 +177,7 @@ namespace LibControls.Example
             return image;
         }
 
-        private static Bitmap Visible()
+        private static Bitmap VisibleImage()
         {
             Bitmap image = new Bitmap(320, 240);
             using (Graphics g = Graphics.FromImage(image))

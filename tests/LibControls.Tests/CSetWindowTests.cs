@@ -34,6 +34,8 @@ namespace LibControls.Tests
             {
                 main.Show();
                 CSetWindow dialog = new CSetWindow();
+                int saved = 0;
+                dialog.SavedChangeEventsHandler += (sender, e) => saved++;
                 dialog.Show(main);
                 Label language = Find<Label>(dialog, "label_lang");
                 ComboBox temperature = Find<ComboBox>(dialog, "cColorComboBox_Temperature");
@@ -53,6 +55,7 @@ namespace LibControls.Tests
                 Assert.Equal("语言", language.Text);
                 Assert.Equal("开尔文", temperature.Items[2]);
                 Assert.Equal(1.0, main.Opacity, 2);
+                Assert.Equal(0, saved);
             }
         }
 
@@ -64,6 +67,8 @@ namespace LibControls.Tests
             {
                 main.Show();
                 CSetWindow dialog = new CSetWindow();
+                int saved = 0;
+                dialog.SavedChangeEventsHandler += (sender, e) => saved++;
                 dialog.Show(main);
                 dialog.InitialTemperatureControl(TemperatureEnum.Kelvin);
                 dialog.InitLengthControl(LengthEnum.ft);
@@ -77,6 +82,7 @@ namespace LibControls.Tests
                 Assert.Equal(LengthEnum.ft, dialog.Length);
                 Assert.Equal(ColorStyle.WhiteBlackBlue, dialog.StyleColor);
                 Assert.Equal(LANGTYPE.LANG_EN, LangSub.THIS_LANG);
+                Assert.Equal(1, saved);
                 Assert.Equal("ft", dialog.ConvertLengthEnumToString(dialog.Length));
                 Assert.Equal("Kelvin", dialog.ConvertTemperatureEnumToString(dialog.Temperature));
             }
