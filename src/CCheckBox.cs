@@ -96,19 +96,19 @@ namespace LibControls
 
         private void ReDrawControlPaint(PaintEventArgs e)
         {
-            // The box is sized from the clip height: 8 px in, a quarter of the way down, 20 wide
-            // and half as tall. A 24 px clip gives (8, 6, 20, 12). Below 2 px of height the box is
-            // empty and nothing is drawn, not even the text.
-            Rectangle rect = new Rectangle(8, e.ClipRectangle.Height / 4, 20, e.ClipRectangle.Height / 2);
+            // The box is sized from the control's height: 8 px in, a quarter of the way down, 20
+            // wide and half as tall. A 24 px control gives (8, 6, 20, 12). Below 2 px of height the
+            // box is empty and nothing is drawn, not even the text.
+            Rectangle rect = new Rectangle(8, this.ClientRectangle.Height / 4, 20, this.ClientRectangle.Height / 2);
             if ((rect.Width > 0) && (rect.Height > 0))
             {
                 // Needs a parent control. The parent's back colour covers what the base check box
-                // drew, starting 2 px left of the clip area.
-                e.Graphics.FillRectangle(new SolidBrush(this.Parent.BackColor), e.ClipRectangle.X - 2, e.ClipRectangle.Y, e.ClipRectangle.Width + 2, e.ClipRectangle.Height);
-                Brush brush = new LinearGradientBrush(e.ClipRectangle, this.bkColor, this.Parent.BackColor, LinearGradientMode.BackwardDiagonal);
+                // drew, starting 2 px left of the control.
+                e.Graphics.FillRectangle(new SolidBrush(this.Parent.BackColor), this.ClientRectangle.X - 2, this.ClientRectangle.Y, this.ClientRectangle.Width + 2, this.ClientRectangle.Height);
+                Brush brush = new LinearGradientBrush(this.ClientRectangle, this.bkColor, this.Parent.BackColor, LinearGradientMode.BackwardDiagonal);
                 if (this.isMouseEnter)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(this.bkColor), e.ClipRectangle);
+                    e.Graphics.FillRectangle(new SolidBrush(this.bkColor), this.ClientRectangle);
                     // Alpha 80 of 255 fades the lower end of the hover border.
                     Brush brush2 = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.mainStyleColor.R, this.mainStyleColor.G, this.mainStyleColor.B), LinearGradientMode.Vertical);
                     e.Graphics.DrawRectangle(new Pen(brush2, 3f), rect);
@@ -117,7 +117,7 @@ namespace LibControls
                 {
                     try
                     {
-                        e.Graphics.FillRectangle(brush, e.ClipRectangle);
+                        e.Graphics.FillRectangle(brush, this.ClientRectangle);
                         Brush brush3 = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.addColor.R, this.addColor.G, this.addColor.B), LinearGradientMode.Vertical);
                         e.Graphics.DrawRectangle(new Pen(brush3, 3f), rect);
                     }
@@ -143,10 +143,10 @@ namespace LibControls
                     }
                 }
                 Size size = TextRenderer.MeasureText(this.Text, this.Font);
-                // Centres the label vertically: a 24 px clip with 15 px text gives an offset of 4.
-                int num = (e.ClipRectangle.Height - size.Height) / 2;
+                // Centres the label vertically: a 24 px control with 15 px text gives an offset of 4.
+                int num = (this.ClientRectangle.Height - size.Height) / 2;
                 // An offset of 30 starts the text just past the box, which ends at 28.
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.WindowText), new PointF((float) (e.ClipRectangle.X + 30), (float) (e.ClipRectangle.Y + num)));
+                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.WindowText), new PointF((float) (this.ClientRectangle.X + 30), (float) (this.ClientRectangle.Y + num)));
             }
         }
 

@@ -165,6 +165,7 @@ namespace LibControls
             int picw = bitmap.Width; int pich = bitmap.Height;
             e.Graphics.DrawImage(bitmap, new Rectangle(point.X, point.Y, picw, pich), 0, 0, (float)picw,
                 (float)pich, GraphicsUnit.Pixel, imgAttributes);
+            imgAttributes.Dispose();
         }
 
         
@@ -179,6 +180,7 @@ namespace LibControls
             imgAttributes.SetColorMatrix(matrix);
             e.Graphics.DrawImage(ImageBitmap, new Rectangle(point.X, point.Y, ImageBitmap.Width, ImageBitmap.Height),
             0, 0, ImageBitmap.Width, ImageBitmap.Height, GraphicsUnit.Pixel, imgAttributes);
+            imgAttributes.Dispose();
         }
 
         /// <summary>
@@ -197,12 +199,13 @@ namespace LibControls
             double w = image.Width;
             double h = image.Height;
             double a = angle * Math.PI / 180;
-            // Negative angles are wrapped up by whole turns so the quadrant tests below see a
-            // non-negative angle.
+            // Angles are wrapped by whole turns into [0, 2PI) so the quadrant tests below see
+            // one turn at most.
             while (a < 0)
             {
                 a = a + 2 * Math.PI;//将其他范围的角度转为[0-2PI]
             }
+            a = a % (2 * Math.PI);
             double rw, rh, absCosa, absSina;
             if ((a >= 0 && a < Math.PI / 2) || (a >= Math.PI && a < (Math.PI * 3 / 2)))
             {

@@ -559,6 +559,7 @@ namespace LibControls
                 }
             }
             e.Graphics.DrawPath(drawPen, border_path);
+            border_path.Dispose();
 
             if (!IsNewTabPageOfNull() && tabPagesList.Count > 0 && tabPagesList[index].isFocused)
             {
@@ -633,6 +634,7 @@ namespace LibControls
             //绘制黑色边框
             Brush brush = new SolidBrush(Color.FromArgb(closeButtonBorderColorAlpha, 10, 10, 10));
             e.Graphics.DrawPath(new Pen(brush, 1), blackbutton_path);
+            blackbutton_path.Dispose();
             brush.Dispose();
             //绘制关闭所用的“X”
             e.Graphics.DrawLine(new Pen(new SolidBrush(System.Drawing.Color.FromArgb(closeButtonBorderColorAlpha, 255, 0, 0)), 2), blackbutton_rect.X + 2, blackbutton_rect.Y + 2, blackbutton_rect.X + (blackbutton_rect.Width - 2), blackbutton_rect.Y + blackbutton_rect.Height - 2);
@@ -732,10 +734,10 @@ namespace LibControls
                 {
                     tabPagesList.RemoveAt(this.SelectedIndex);
                 }
+                // The page is removed after its list entry so that the positions still line up
+                // when the update runs.
+                this.TabPages.Remove(this.SelectedTab);
             }
-            // The page is removed after its list entry so that the positions still line up when
-            // the update runs.
-            this.TabPages.Remove(this.SelectedTab);
             UpdateTabPagesListIndex(SelectedIndex);
         }
 

@@ -34,22 +34,29 @@ namespace LibControls
                     Image image1 = Image.FromFile(openFile.FileName.ToString());
                     if (image1.Width > 30 || image1.Height > 30)
                     {
-                         // The width follows the aspect ratio at height 30. For example, 300 x 60
+                        if (image1.Height < haight)
+                        {
+                            haight = image1.Height;
+                        }
+                         // The width follows the aspect ratio at that height. For example, 300 x 60
                          // gives 300 * 30 / 60 = 150, which is capped at 100.
                          widith = (int)(((double)image1.Width) * (((double)haight) / ((double)image1.Height)));
                         if (widith > 100)
                         {
                             widith = 100;
                         }
-                        if (image1.Height < haight)
-                        {
-                            haight = image1.Height;
-                        }
+                    }
+                    else
+                    {
+                        // A logo of 30 x 30 or less keeps its own size.
+                        widith = image1.Width;
+                        haight = image1.Height;
                     }
                     Bitmap bitmap = new Bitmap(100, 30);
                     Graphics g = Graphics.FromImage(bitmap);
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.DrawImage(image1, 0, 0, widith, haight);//划画图片,0,0为原始点的x，y坐标
+                    g.Dispose();
                     // A copy is shown because the drawing bitmap is disposed on the next lines.
                     pictureBox_logo.Image=new Bitmap( bitmap);
 
@@ -209,6 +216,7 @@ namespace LibControls
                     Application.OpenForms[0].BringToFront();
 
                 }
+                logoForm.Dispose();
 
             }
         }

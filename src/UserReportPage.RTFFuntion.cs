@@ -65,6 +65,8 @@ namespace LibControls
                 imgpic.DrawImage(this.visiImage, new Rectangle(347, 0, 313, 235));
             }
             img = Image.GetInstance(ToPng(mainImg));
+            imgpic.Dispose();
+            mainImg.Dispose();
             pr.Add(img);
             document.Add(pr);
             // The same paragraph object is reused as a carrier: fill it, add it, then clear it so
@@ -302,6 +304,8 @@ namespace LibControls
                                 // resized to 330 x 160.
                                 gp.DrawImage(GetCharImage[k], 0, 0, 330, 160);
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
+                                gp.Dispose();
+                                bp1.Dispose();
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -459,6 +463,8 @@ namespace LibControls
                 imgpic.DrawImage(this.ReportList[i].VisualImage, new Rectangle(347, 0, 313, 235));
             }
             img = Image.GetInstance(ToPng(mainImg));
+            imgpic.Dispose();
+            mainImg.Dispose();
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
@@ -671,6 +677,8 @@ namespace LibControls
                                 gp.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                                 gp.DrawImage(ReportList[i].GetCharImage[k], 0, 0, 330, 160);
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
+                                gp.Dispose();
+                                bp1.Dispose();
                                 bmpImg.Alignment = (0);
                                 p10.Add(bmpImg);
                             }
@@ -921,21 +929,26 @@ namespace LibControls
             {
                 // Logo fit: the height is capped at 30, and the width follows the aspect ratio,
                 // capped at 100. For example, a 200 x 50 logo gives 200 * 30 / 50 = 120, which is
-                // capped to 100, so it is drawn at 100 x 30. logoHeight is passed as the drawn
-                // width and logoWidth as the drawn height.
+                // capped to 100, so it is drawn at 100 x 30. A logo of 30 x 30 or less keeps its
+                // size. logoHeight is passed as the drawn width and logoWidth as the drawn height.
                 int logoWidth = 30;
                 int logoHeight = 0;
                 if (pictureBox_logo.Image.Width > 30 || pictureBox_logo.Image.Height > 30)
                 {
+                    if (pictureBox_logo.Image.Height < logoWidth)
+                    {
+                        logoWidth = pictureBox_logo.Image.Height;
+                    }
                     logoHeight = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoWidth) / ((double)pictureBox_logo.Image.Height)));
                     if (logoHeight > 100)
                     {
                         logoHeight = 100;
                     }
-                    if (pictureBox_logo.Image.Height < logoWidth)
-                    {
-                        logoWidth = pictureBox_logo.Image.Height;
-                    }
+                }
+                else
+                {
+                    logoHeight = pictureBox_logo.Image.Width;
+                    logoWidth = pictureBox_logo.Image.Height;
                 }
                 // The target is always 100 x 30. Any area the logo does not cover stays
                 // transparent.
@@ -1240,15 +1253,20 @@ namespace LibControls
                 // ratio kept. A 200 x 50 logo is drawn at 100 x 30.
                 if (pictureBox_logo.Image.Width > 30 || pictureBox_logo.Image.Height > 30)
                 {
+                    if (pictureBox_logo.Image.Height < logoWidth)
+                    {
+                        logoWidth = pictureBox_logo.Image.Height;
+                    }
                     logoHeight = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoWidth) / ((double)pictureBox_logo.Image.Height)));
                     if (logoHeight > 100)
                     {
                         logoHeight = 100;
                     }
-                    if (pictureBox_logo.Image.Height < logoWidth)
-                    {
-                        logoWidth = pictureBox_logo.Image.Height;
-                    }
+                }
+                else
+                {
+                    logoHeight = pictureBox_logo.Image.Width;
+                    logoWidth = pictureBox_logo.Image.Height;
                 }
                 Bitmap bitmap = new Bitmap(100, 30);
                 Graphics g = Graphics.FromImage(bitmap);
@@ -1442,6 +1460,8 @@ namespace LibControls
             }
 
             img = Image.GetInstance(ToPng(mainImg));
+            imgpic.Dispose();
+            mainImg.Dispose();
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
@@ -1456,6 +1476,7 @@ namespace LibControls
             ht.DefaultVerticalAlignment = iTextSharp.text.Rectangle.ALIGN_TOP;
             ht.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_irImage"), Boldfont));
             ht.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_viImage"), Boldfont));
+            document.Add(ht);
             
             if (this.VisualImages != null)
             {
@@ -1660,6 +1681,8 @@ namespace LibControls
                         }
 
                         Image bmpImg = Image.GetInstance(ToPng(bp1));
+                        gp.Dispose();
+                        bp1.Dispose();
                         p10.Add(bmpImg);
 
                         document.Add(table1);
@@ -1815,6 +1838,8 @@ namespace LibControls
                imgpic.DrawImage(ReportList[i].VisualImage, new Rectangle(274, 0, 230, 173));
             }
             img = Image.GetInstance(ToPng(mainImg));
+            imgpic.Dispose();
+            mainImg.Dispose();
             pr.Add(img);
             document.Add(pr);
             pr.Clear();
@@ -2032,6 +2057,8 @@ namespace LibControls
                         }
 
                         Image bmpImg = Image.GetInstance(ToPng(bp1));
+                        gp.Dispose();
+                        bp1.Dispose();
                         p10.Add(bmpImg);
 
                         document.Add(table1);

@@ -16,11 +16,18 @@ namespace LibControls.Tests
         /// <summary>Paints the control into a bitmap through its own OnPaint.</summary>
         internal static Bitmap Paint(Control control)
         {
+            return Paint(control, new Rectangle(Point.Empty, control.Size));
+        }
+
+        /// <summary>Repaints only the clip area, as when another window uncovers a strip.</summary>
+        internal static Bitmap Paint(Control control, Rectangle clip)
+        {
             Bitmap bitmap = new Bitmap(control.Width, control.Height);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
+                g.SetClip(clip);
                 MethodInfo onPaint = typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance);
-                onPaint.Invoke(control, new object[] { new PaintEventArgs(g, new Rectangle(Point.Empty, control.Size)) });
+                onPaint.Invoke(control, new object[] { new PaintEventArgs(g, clip) });
             }
             return bitmap;
         }
@@ -48,6 +55,12 @@ namespace LibControls.Tests
                 // Dot of a 24 px high box: from (10, 8) to (26, 16), blue at the top fading to black.
                 AssertNear(Color.FromArgb(31, 77, 99), dot);
                 Assert.NotEqual(dot, unchecked_);
+
+                // A strip uncovered under the box is drawn as the same part of the whole box.
+                Bitmap whole = Paint(box);
+                Bitmap strip = Paint(box, new Rectangle(0, 10, 120, 14));
+                Assert.Equal(whole.GetPixel(18, 11), strip.GetPixel(18, 11));
+                Assert.Equal(whole.GetPixel(8, 17), strip.GetPixel(8, 17));
             }
         }
 
@@ -74,6 +87,15 @@ namespace LibControls.Tests
         {
             Assert.Equal(new Size(50, 100), CControlsStyle.RotateImage(new Bitmap(100, 50), 90).Size);
             Assert.Equal(new Size(100, 50), CControlsStyle.RotateImage(new Bitmap(100, 50), -180).Size);
+            // A whole turn more turns the same way: the left (red) half goes to the top.
+            Bitmap halves = new Bitmap(100, 50);
+            using (Graphics g = Graphics.FromImage(halves))
+            {
+                g.Clear(Color.Blue);
+                g.FillRectangle(Brushes.Red, 0, 0, 50, 50);
+            }
+            AssertNear(Color.Red, CControlsStyle.RotateImage(halves, 90).GetPixel(25, 25));
+            AssertNear(Color.Red, CControlsStyle.RotateImage(halves, 450).GetPixel(25, 25));
             Assert.Equal(4, CControlsStyle.getStringLength("ab中"));
 
             Bitmap red = new Bitmap(4, 4);

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -172,6 +173,30 @@ namespace LibControls.Tests
 
             Assert.Equal("pump Report", page.textBox_newReport.Text);
             Assert.Equal("Report title", Find<Label>(page, "label1").Text);
+        }
+
+        [Fact]
+        public void ChangeLogoKeepsASmallLogoAtItsOwnSize()
+        {
+            UserReportPage page = NewPage(LANGTYPE.LANG_EN, "pump.jpg");
+            string path = Path.Combine(Path.GetTempPath(), "logo.png");
+            Picture(20, 20, Color.Red).Save(path);
+            // The user types the logo's path into the open dialog's file name box and clicks Open.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = path;
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
+
+            Find<Button>(page, "cButtonEx_chageLogin").PerformClick();
+
+            Bitmap logo = (Bitmap)page.pictureBox_logo.Image;
+            Assert.Equal(Color.Red.ToArgb(), logo.GetPixel(10, 10).ToArgb());
+            Assert.Equal(0, logo.GetPixel(25, 10).A);
         }
 
         [Fact]
