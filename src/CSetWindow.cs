@@ -76,9 +76,9 @@ namespace LibControls
                 manager.ApplyResources(control, control.Name);
                 if (control.Name == this.panel1.Name)
                 {
-                    foreach (Control control2 in control.Controls)
+                    foreach (Control panelControl in control.Controls)
                     {
-                        manager.ApplyResources(control2, control2.Name);
+                        manager.ApplyResources(panelControl, panelControl.Name);
                     }
                 }
             }
@@ -149,7 +149,7 @@ namespace LibControls
             }
         }
 
-        private void cButtonEx_No_Click(object sender, EventArgs e)
+        private void cButtonEx_cancel_Click(object sender, EventArgs e)
         {
             // Restoring the old index fires the language handler. That handler writes
             // LangSub.THIS_LANG back and relocalises, so Cancel undoes a language that was already
@@ -172,19 +172,19 @@ namespace LibControls
             this.timer1.Start();
         }
 
-        private void cButtonEx_yes_MouseDown(object sender, MouseEventArgs e)
+        private void cButtonEx_MouseDown(object sender, MouseEventArgs e)
         {
             CButtonEx btn = sender as CButtonEx;
             this.buttonColor(btn, 1);
         }
 
-        private void cButtonEx_yes_MouseUp(object sender, MouseEventArgs e)
+        private void cButtonEx_MouseUp(object sender, MouseEventArgs e)
         {
             CButtonEx btn = sender as CButtonEx;
             this.buttonColor(btn, 0);
         }
 
-        private void cButtonEx_yes_Paint(object sender, PaintEventArgs e)
+        private void cButtonEx_Paint(object sender, PaintEventArgs e)
         {
         }
 
@@ -203,7 +203,7 @@ namespace LibControls
             // The inner assignment restyles the other combos and both buttons. The sort combo is
             // styled here because that setter skips it. Combo position maps straight to
             // ColorStyle, so only the first three styles can be chosen here.
-            this.cColorComboBox_styleSort.StyleColor = (ColorStyle) (this.StyleColor = (ColorStyle) this.cColorComboBox_styleSort.SelectedIndex);
+            this.cColorComboBox_styleSort.StyleColor = this.StyleColor = (ColorStyle) this.cColorComboBox_styleSort.SelectedIndex;
         }
 
         private void cColorComboBox_Temperature_SelectedIndexChanged(object sender, EventArgs e)
@@ -213,7 +213,6 @@ namespace LibControls
 
         public string ConvertLengthEnumToString(LengthEnum e)
         {
-            string str = "";
             switch (e)
             {
                 case LengthEnum.m:
@@ -222,7 +221,7 @@ namespace LibControls
                 case LengthEnum.ft:
                     return "ft";
             }
-            return str;
+            return "";
         }
 
         public string ConvertTemperatureEnumToString(TemperatureEnum e)
@@ -271,20 +270,20 @@ namespace LibControls
 
         public void InitialTemperatureControl(TemperatureEnum e)
         {
-            int num = (int) e;
+            int index = (int) e;
             // Values of 3 and above are ignored and the current selection is kept.
-            if (num < 3)
+            if (index < 3)
             {
-                this.cColorComboBox_Temperature.SelectedIndex = num;
+                this.cColorComboBox_Temperature.SelectedIndex = index;
             }
         }
 
         public void InitLengthControl(LengthEnum e)
         {
-            int num = (int) e;
-            if (num < 2)
+            int index = (int) e;
+            if (index < 2)
             {
-                this.cColorComboBox_Length.SelectedIndex = num;
+                this.cColorComboBox_Length.SelectedIndex = index;
             }
         }
 
@@ -374,7 +373,7 @@ namespace LibControls
             this.cColorComboBox_lang.Name = "cColorComboBox_lang";
             this.cColorComboBox_lang.StyleColor = ColorStyle.WhiteBlackGreen;
             this.cColorComboBox_lang.SelectedIndexChanged += new EventHandler(this.cColorComboBox_lang_SelectedIndexChanged);
-            this.cButtonEx_yes.BackColor = Color.FromArgb(0x74, 0x9c, 0x22);
+            this.cButtonEx_yes.BackColor = CControlsStyle.color_Green;
             this.cButtonEx_yes.BorderColor = Color.Empty;
             this.cButtonEx_yes.DialogResult = DialogResult.OK;
             manager.ApplyResources(this.cButtonEx_yes, "cButtonEx_yes");
@@ -382,9 +381,9 @@ namespace LibControls
             this.cButtonEx_yes.Name = "cButtonEx_yes";
             this.cButtonEx_yes.UseVisualStyleBackColor = false;
             this.cButtonEx_yes.Click += new EventHandler(this.cButtonEx_yes_Click);
-            this.cButtonEx_yes.Paint += new PaintEventHandler(this.cButtonEx_yes_Paint);
-            this.cButtonEx_yes.MouseDown += new MouseEventHandler(this.cButtonEx_yes_MouseDown);
-            this.cButtonEx_yes.MouseUp += new MouseEventHandler(this.cButtonEx_yes_MouseUp);
+            this.cButtonEx_yes.Paint += new PaintEventHandler(this.cButtonEx_Paint);
+            this.cButtonEx_yes.MouseDown += new MouseEventHandler(this.cButtonEx_MouseDown);
+            this.cButtonEx_yes.MouseUp += new MouseEventHandler(this.cButtonEx_MouseUp);
             this.cColorComboBox_Length.BackColor = Color.FromArgb(230, 0xe4, 0xe4);
             this.cColorComboBox_Length.DrawMode = DrawMode.OwnerDrawVariable;
             this.cColorComboBox_Length.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -409,17 +408,17 @@ namespace LibControls
             this.cColorComboBox_styleSort.Name = "cColorComboBox_styleSort";
             this.cColorComboBox_styleSort.StyleColor = ColorStyle.WhiteBlackGreen;
             this.cColorComboBox_styleSort.SelectedIndexChanged += new EventHandler(this.cColorComboBox_styleSort_SelectedIndexChanged);
-            this.cButtonEx_cancel.BackColor = Color.FromArgb(0x74, 0x9c, 0x22);
+            this.cButtonEx_cancel.BackColor = CControlsStyle.color_Green;
             this.cButtonEx_cancel.BorderColor = Color.Empty;
             this.cButtonEx_cancel.DialogResult = DialogResult.Cancel;
             manager.ApplyResources(this.cButtonEx_cancel, "cButtonEx_cancel");
             this.cButtonEx_cancel.ForeColor = Color.FromArgb(1, 1, 1);
             this.cButtonEx_cancel.Name = "cButtonEx_cancel";
             this.cButtonEx_cancel.UseVisualStyleBackColor = false;
-            this.cButtonEx_cancel.Click += new EventHandler(this.cButtonEx_No_Click);
-            this.cButtonEx_cancel.Paint += new PaintEventHandler(this.cButtonEx_yes_Paint);
-            this.cButtonEx_cancel.MouseDown += new MouseEventHandler(this.cButtonEx_yes_MouseDown);
-            this.cButtonEx_cancel.MouseUp += new MouseEventHandler(this.cButtonEx_yes_MouseUp);
+            this.cButtonEx_cancel.Click += new EventHandler(this.cButtonEx_cancel_Click);
+            this.cButtonEx_cancel.Paint += new PaintEventHandler(this.cButtonEx_Paint);
+            this.cButtonEx_cancel.MouseDown += new MouseEventHandler(this.cButtonEx_MouseDown);
+            this.cButtonEx_cancel.MouseUp += new MouseEventHandler(this.cButtonEx_MouseUp);
             this.BackColor = Color.Black;
             manager.ApplyResources(this, "$this");
             base.Controls.Add(this.cColorComboBox_Temperature);
@@ -496,7 +495,7 @@ namespace LibControls
             CControlsStyle.ReleaseCapture();
             // WM_SYSCOMMAND with SC_MOVE plus HTCAPTION lets the user drag the borderless form by
             // any bare area.
-            CControlsStyle.SendMessage(base.Handle, 0x112, 0xf012, 0);
+            CControlsStyle.SendMessage(base.Handle, CControlsStyle.WM_SYSCOMMAND, CControlsStyle.SC_MOVE + CControlsStyle.HTCAPTION, 0);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -513,33 +512,33 @@ namespace LibControls
             switch (this.styleColor)
             {
                 case ColorStyle.WhiteBlackGreen:
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), (float) 20f, (float) 90f, (float) 430f, (float) 90f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), (float) 20f, (float) 153f, (float) 430f, (float) 153f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), (float) 20f, (float) 216f, (float) 430f, (float) 216f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), 20f, 90f, 430f, 90f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), 20f, 153f, 430f, 153f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Green, 2f), 20f, 216f, 430f, 216f);
                     return;
 
                 case ColorStyle.WhiteBlackBlue:
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), (float) 20f, (float) 90f, (float) 430f, (float) 90f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), (float) 20f, (float) 153f, (float) 430f, (float) 153f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), (float) 20f, (float) 216f, (float) 430f, (float) 216f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), 20f, 90f, 430f, 90f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), 20f, 153f, 430f, 153f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Blue1, 2f), 20f, 216f, 430f, 216f);
                     return;
 
                 case ColorStyle.WhiteBlueOrange:
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), (float) 20f, (float) 90f, (float) 430f, (float) 90f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), (float) 20f, (float) 153f, (float) 430f, (float) 153f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), (float) 20f, (float) 216f, (float) 430f, (float) 216f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), 20f, 90f, 430f, 90f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), 20f, 153f, 430f, 153f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_Orange, 2f), 20f, 216f, 430f, 216f);
                     return;
 
                 case ColorStyle.WhiteBlackDarkBlue:
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), (float) 20f, (float) 90f, (float) 430f, (float) 90f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), (float) 20f, (float) 153f, (float) 430f, (float) 153f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), (float) 20f, (float) 216f, (float) 430f, (float) 216f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), 20f, 90f, 430f, 90f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), 20f, 153f, 430f, 153f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_DarkBlue, 2f), 20f, 216f, 430f, 216f);
                     return;
 
                 case ColorStyle.WhiteLightGreenOrange:
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), (float) 20f, (float) 90f, (float) 430f, (float) 90f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), (float) 20f, (float) 153f, (float) 430f, (float) 153f);
-                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), (float) 20f, (float) 216f, (float) 430f, (float) 216f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), 20f, 90f, 430f, 90f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), 20f, 153f, 430f, 153f);
+                    e.Graphics.DrawLine(new Pen(CControlsStyle.color_LightOrange, 2f), 20f, 216f, 430f, 216f);
                     return;
             }
         }
