@@ -59,8 +59,8 @@ namespace LibControls
             this.cButtonEx_one.TabIndex = 0;
             this.cButtonEx_one.Text = "图像调节";
             this.cButtonEx_one.UseVisualStyleBackColor = true;
-            this.cButtonEx_one.BackColorChanged += new System.EventHandler(this.cButtonEx_3_BackColorChanged);
-            this.cButtonEx_one.Click += new System.EventHandler(this.cButtonEx_3_Click);
+            this.cButtonEx_one.BackColorChanged += new System.EventHandler(this.cButtonEx_BackColorChanged);
+            this.cButtonEx_one.Click += new System.EventHandler(this.cButtonEx_Click);
             // 
             // cButtonEx_two
             // 
@@ -74,8 +74,8 @@ namespace LibControls
             this.cButtonEx_two.TabIndex = 1;
             this.cButtonEx_two.Text = "数据分析";
             this.cButtonEx_two.UseVisualStyleBackColor = true;
-            this.cButtonEx_two.BackColorChanged += new System.EventHandler(this.cButtonEx_3_BackColorChanged);
-            this.cButtonEx_two.Click += new System.EventHandler(this.cButtonEx_3_Click);
+            this.cButtonEx_two.BackColorChanged += new System.EventHandler(this.cButtonEx_BackColorChanged);
+            this.cButtonEx_two.Click += new System.EventHandler(this.cButtonEx_Click);
             // 
             // cButtonEx_3
             // 
@@ -89,8 +89,8 @@ namespace LibControls
             this.cButtonEx_3.TabIndex = 2;
             this.cButtonEx_3.Text = "报表导出";
             this.cButtonEx_3.UseVisualStyleBackColor = true;
-            this.cButtonEx_3.BackColorChanged += new System.EventHandler(this.cButtonEx_3_BackColorChanged);
-            this.cButtonEx_3.Click += new System.EventHandler(this.cButtonEx_3_Click);
+            this.cButtonEx_3.BackColorChanged += new System.EventHandler(this.cButtonEx_BackColorChanged);
+            this.cButtonEx_3.Click += new System.EventHandler(this.cButtonEx_Click);
             // 
             // SortControl
             // 

@@ -24,73 +24,18 @@ namespace LibControls
         /// <param name="sender">点击了哪个控件</param>
         /// <param name="e">点击事件</param>
         public delegate void ClickDelegateEvent(object sender, EventArgs e);
-        private ClickDelegateEvent clickEvent;
         /// <summary>
         /// 点击事件
         /// </summary>
-        public event ClickDelegateEvent ClickEvent
-        {
-            // The compare-exchange loop makes adding a handler lock-free. If another thread
-            // changes the delegate between the read and the swap, the combine is retried on the
-            // newer value.
-            add
-            {
-                ClickDelegateEvent click;
-                ClickDelegateEvent OldDel;
-                do
-                {
-                    click = clickEvent;
-                    ClickDelegateEvent NewDel = (ClickDelegateEvent)Delegate.Combine(click, value);
-                    OldDel = System.Threading.Interlocked.CompareExchange(ref clickEvent, NewDel, click);
-                } while (OldDel != click);
-            }
-            // Same retry loop as add. Removing a handler that was never added leaves the list
-            // unchanged.
-            remove
-            {
-                ClickDelegateEvent click;
-                ClickDelegateEvent OldDel;
-                do
-                {
-                    click = clickEvent;
-                    ClickDelegateEvent NewDel = (ClickDelegateEvent)Delegate.Remove(click, value);
-                    OldDel = System.Threading.Interlocked.CompareExchange(ref clickEvent, NewDel, click);
-                } while (OldDel != click);
-            }
-        }
+        public event ClickDelegateEvent ClickEvent;
         #endregion 事件
 
         #region 颜色改变事件
         public delegate void ColorStyleChangeEvents(object sender, EventArgs e);
-        private ColorStyleChangeEvents colorStyleChangeEvent;
         /// <summary>
         /// 色彩改变事件
         /// </summary>
-        public event ColorStyleChangeEvents ColorStyleChangeEvent
-        {
-            add
-            {
-                ColorStyleChangeEvents color;
-                ColorStyleChangeEvents OldDel;
-                do
-                {
-                    color = colorStyleChangeEvent;
-                    ColorStyleChangeEvents NewDel = (ColorStyleChangeEvents)Delegate.Combine(color, value);
-                    OldDel = System.Threading.Interlocked.CompareExchange(ref colorStyleChangeEvent, NewDel, color);
-                } while (OldDel != color);
-            }
-            remove
-            {
-                ColorStyleChangeEvents color;
-                ColorStyleChangeEvents OldDel;
-                do
-                {
-                    color = colorStyleChangeEvent;
-                    ColorStyleChangeEvents NewDel = (ColorStyleChangeEvents)Delegate.Remove(color, value);
-                    OldDel = System.Threading.Interlocked.CompareExchange(ref colorStyleChangeEvent, NewDel, color);
-                } while (OldDel != color);
-            }
-        }
+        public event ColorStyleChangeEvents ColorStyleChangeEvent;
         #endregion 颜色改变事件
 
         #region 属性
@@ -226,13 +171,13 @@ namespace LibControls
              cButtonEx_one.Size = cButtonEx_two.Size = cButtonEx_3.Size = 
                  new Size((int)widthForButton, flowLayoutPanel1.Height - 4);
         }
-        private void cButtonEx_3_Click(object sender, EventArgs e)
+        private void cButtonEx_Click(object sender, EventArgs e)
         {
             CButtonEx cbtn = sender as CButtonEx;
             //颜色
             colorChanges(cbtn);
             //事件
-            if (clickEvent != null)
+            if (ClickEvent != null)
             {
                 int senderFlag = -1;
                 //0 被按下
@@ -251,7 +196,7 @@ namespace LibControls
                     senderFlag = 2;
                 }
                 //触发
-                this.clickEvent(senderFlag, e);
+                this.ClickEvent(senderFlag, e);
             }
         }
         /// <summary>
@@ -269,7 +214,7 @@ namespace LibControls
             {
                 // Only controls whose exact type is CButtonEx are recoloured. A derived button
                 // type would be skipped.
-                if (c.GetType() == (new CButtonEx()).GetType())
+                if (c.GetType() == typeof(CButtonEx))
                 {
                     CButtonEx btn = c as CButtonEx;
                     //风格   
@@ -351,7 +296,7 @@ namespace LibControls
                 }
             }
         }
-        void cButtonEx_3_BackColorChanged(object sender, EventArgs e)
+        void cButtonEx_BackColorChanged(object sender, EventArgs e)
         {
         }
         #endregion 给控件的事件
