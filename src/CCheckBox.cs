@@ -105,21 +105,21 @@ namespace LibControls
                 // Needs a parent control. The parent's back colour covers what the base check box
                 // drew, starting 2 px left of the control.
                 e.Graphics.FillRectangle(new SolidBrush(this.Parent.BackColor), this.ClientRectangle.X - 2, this.ClientRectangle.Y, this.ClientRectangle.Width + 2, this.ClientRectangle.Height);
-                Brush brush = new LinearGradientBrush(this.ClientRectangle, this.bkColor, this.Parent.BackColor, LinearGradientMode.BackwardDiagonal);
+                Brush backgroundBrush = new LinearGradientBrush(this.ClientRectangle, this.bkColor, this.Parent.BackColor, LinearGradientMode.BackwardDiagonal);
                 if (this.isMouseEnter)
                 {
                     e.Graphics.FillRectangle(new SolidBrush(this.bkColor), this.ClientRectangle);
                     // Alpha 80 of 255 fades the lower end of the hover border.
-                    Brush brush2 = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.mainStyleColor.R, this.mainStyleColor.G, this.mainStyleColor.B), LinearGradientMode.Vertical);
-                    e.Graphics.DrawRectangle(new Pen(brush2, 3f), rect);
+                    Brush hoverBorderBrush = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.mainStyleColor.R, this.mainStyleColor.G, this.mainStyleColor.B), LinearGradientMode.Vertical);
+                    e.Graphics.DrawRectangle(new Pen(hoverBorderBrush, 3f), rect);
                 }
                 else if ((rect.Width > 0) && (rect.Height > 0))
                 {
                     try
                     {
-                        e.Graphics.FillRectangle(brush, this.ClientRectangle);
-                        Brush brush3 = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.addColor.R, this.addColor.G, this.addColor.B), LinearGradientMode.Vertical);
-                        e.Graphics.DrawRectangle(new Pen(brush3, 3f), rect);
+                        e.Graphics.FillRectangle(backgroundBrush, this.ClientRectangle);
+                        Brush borderBrush = new LinearGradientBrush(rect, this.mainStyleColor, Color.FromArgb(80, this.addColor.R, this.addColor.G, this.addColor.B), LinearGradientMode.Vertical);
+                        e.Graphics.DrawRectangle(new Pen(borderBrush, 3f), rect);
                     }
                     catch (Exception exception)
                     {
@@ -132,21 +132,21 @@ namespace LibControls
                     {
                         // Inset by 2 px on each side, so a 20x12 box gives a 16x8 dot. A box under
                         // 5 px tall leaves no room, the brush fails, and the catch only logs it.
-                        Rectangle clipRect = new Rectangle(rect.X + 2, rect.Y + 2, rect.Width - 4, rect.Height - 4);
-                        Brush brush4 = new LinearGradientBrush(clipRect, this.mainStyleColor, this.addColor, LinearGradientMode.Vertical);
-                        e.Graphics.FillEllipse(brush4, clipRect);
-                        e.Graphics.DrawEllipse(new Pen(new SolidBrush(this.bkColor), 2f), clipRect);
+                        Rectangle dotRect = new Rectangle(rect.X + 2, rect.Y + 2, rect.Width - 4, rect.Height - 4);
+                        Brush dotBrush = new LinearGradientBrush(dotRect, this.mainStyleColor, this.addColor, LinearGradientMode.Vertical);
+                        e.Graphics.FillEllipse(dotBrush, dotRect);
+                        e.Graphics.DrawEllipse(new Pen(new SolidBrush(this.bkColor), 2f), dotRect);
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
-                        Console.WriteLine("CCheckBox.cs:" + exception2.ToString());
+                        Console.WriteLine("CCheckBox.cs:" + exception.ToString());
                     }
                 }
                 Size size = TextRenderer.MeasureText(this.Text, this.Font);
                 // Centres the label vertically: a 24 px control with 15 px text gives an offset of 4.
-                int num = (this.ClientRectangle.Height - size.Height) / 2;
+                int textTop = (this.ClientRectangle.Height - size.Height) / 2;
                 // An offset of 30 starts the text just past the box, which ends at 28.
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.WindowText), new PointF((float) (this.ClientRectangle.X + 30), (float) (this.ClientRectangle.Y + num)));
+                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.WindowText), new PointF(this.ClientRectangle.X + 30, this.ClientRectangle.Y + textTop));
             }
         }
 

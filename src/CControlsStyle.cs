@@ -269,8 +269,8 @@ namespace LibControls
                 return 0;
             }
             int number = 0;
-            ASCIIEncoding n = new ASCIIEncoding();
-            byte[] bytes = n.GetBytes(str);
+            ASCIIEncoding asciiEncoding = new ASCIIEncoding();
+            byte[] bytes = asciiEncoding.GetBytes(str);
 
             for (int index = 0; index <= bytes.Length - 1; index++)
             {

@@ -303,11 +303,11 @@ namespace LibControls
             }
             if (tabPagesList != null && tabPagesList.Count > 0)
             {
-                for (int strcutIndex = 0; strcutIndex < tabPagesList.Count; strcutIndex++)
+                for (int entryIndex = 0; entryIndex < tabPagesList.Count; entryIndex++)
                 {
                     for (int colorIndex = 0; colorIndex < 5; colorIndex++)
                     {
-                        if((int)(tabPagesList[strcutIndex].color) == colorIndex)
+                        if((int)(tabPagesList[entryIndex].color) == colorIndex)
                         {
                             tempColor[colorIndex] = 1;
                         }
@@ -356,21 +356,21 @@ namespace LibControls
                     tabPagesList_Temp.index = index;
                     tabPagesList[index] = tabPagesList_Temp;
                 }
-                tabPagesStruct tabPagesList_Temp_ = tabPagesList[0];
-                tabPagesList_Temp_.isFocused = true;
+                tabPagesStruct firstPage = tabPagesList[0];
+                firstPage.isFocused = true;
                 // The first entry keeps its group colour only while its group still has two or
                 // more members. Otherwise it becomes an ungrouped page with the focus colour.
-                if (tabPagesList_Temp_.isGrouped && (GetCountOfGroupMemebers(tabPagesList_Temp_.groupId) >= 2))
+                if (firstPage.isGrouped && (GetCountOfGroupMemebers(firstPage.groupId) >= 2))
                 {
-                    tabPagesList_Temp_.color = tabPagesList[0].color;
+                    firstPage.color = tabPagesList[0].color;
                 }
                 else
                 {
-                    tabPagesList_Temp_.color = TabPagesGroupColorStyle.DefaultFocusColor;
-                    tabPagesList_Temp_.groupId = -1;
-                    tabPagesList_Temp_.isGrouped = false;
+                    firstPage.color = TabPagesGroupColorStyle.DefaultFocusColor;
+                    firstPage.groupId = -1;
+                    firstPage.isGrouped = false;
                 }
-                tabPagesList[0] = tabPagesList_Temp_;
+                tabPagesList[0] = firstPage;
                 for (int index = 1; index < tabPagesList.Count; index++)
                 {
                     tabPagesStruct tabPagesList_Temp = tabPagesList[index];
@@ -708,7 +708,7 @@ namespace LibControls
         {
             // Deletes only from the Text folder under the startup directory. A missing file is
             // ignored.
-            string currentPathDir = System.Windows.Forms.Application.StartupPath.ToString();
+            string currentPathDir = System.Windows.Forms.Application.StartupPath;
             string imagePath = currentPathDir + @"\Text\" + imageName;
             if (System.IO.File.Exists(imagePath))
             {
@@ -722,14 +722,14 @@ namespace LibControls
         /// </summary>
         public void DeleteTable()
         {
-            int SelectedIndex = -1;//-1 stand for deleting all indexs
+            int closeIndex = -1;//-1 stand for deleting all indexs
             if (this.TabCount == 0)
             {
                 tabPagesList.Clear();
             }
             else
             {
-                SelectedIndex = this.SelectedIndex;
+                closeIndex = this.SelectedIndex;
                 if (tabPagesList.Count > 0 && tabPagesList != null)
                 {
                     tabPagesList.RemoveAt(this.SelectedIndex);
@@ -738,7 +738,7 @@ namespace LibControls
                 // when the update runs.
                 this.TabPages.Remove(this.SelectedTab);
             }
-            UpdateTabPagesListIndex(SelectedIndex);
+            UpdateTabPagesListIndex(closeIndex);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
