@@ -29,40 +29,40 @@ namespace LibControls
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
                     //判断显示logo大小
-                    int haight = 30;
-                    int widith = 0;
-                    Image image1 = Image.FromFile(openFile.FileName.ToString());
-                    if (image1.Width > 30 || image1.Height > 30)
+                    int height = 30;
+                    int width = 0;
+                    Image logoImage = Image.FromFile(openFile.FileName);
+                    if (logoImage.Width > 30 || logoImage.Height > 30)
                     {
-                        if (image1.Height < haight)
+                        if (logoImage.Height < height)
                         {
-                            haight = image1.Height;
+                            height = logoImage.Height;
                         }
                          // The width follows the aspect ratio at that height. For example, 300 x 60
                          // gives 300 * 30 / 60 = 150, which is capped at 100.
-                         widith = (int)(((double)image1.Width) * (((double)haight) / ((double)image1.Height)));
-                        if (widith > 100)
+                         width = (int)(((double)logoImage.Width) * (((double)height) / ((double)logoImage.Height)));
+                        if (width > 100)
                         {
-                            widith = 100;
+                            width = 100;
                         }
                     }
                     else
                     {
                         // A logo of 30 x 30 or less keeps its own size.
-                        widith = image1.Width;
-                        haight = image1.Height;
+                        width = logoImage.Width;
+                        height = logoImage.Height;
                     }
                     Bitmap bitmap = new Bitmap(100, 30);
                     Graphics g = Graphics.FromImage(bitmap);
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(image1, 0, 0, widith, haight);//划画图片,0,0为原始点的x，y坐标
+                    g.DrawImage(logoImage, 0, 0, width, height);//划画图片,0,0为原始点的x，y坐标
                     g.Dispose();
                     // A copy is shown because the drawing bitmap is disposed on the next lines.
                     pictureBox_logo.Image=new Bitmap( bitmap);
 
                     bitmap.Dispose();
-                    image1.Dispose();
-                    SaveSettingToFile(openFile.FileName.ToString());//写到次文件目录中
+                    logoImage.Dispose();
+                    SaveSettingToFile(openFile.FileName);//写到次文件目录中
 
                 }
 
@@ -131,7 +131,7 @@ namespace LibControls
         {
 
             // Pictures are looked up in the Text folder under the startup path.
-            string TuPath = System.IO.Path.Combine(abcsss, "Text");  //图片所在的“文件夹名称”
+            string TuPath = System.IO.Path.Combine(startupPath, "Text");  //图片所在的“文件夹名称”
             string pic = System.IO.Path.Combine(TuPath, tupianName); //将变量拼接起来
             if (System.IO.File.Exists(pic))
             {
@@ -157,7 +157,7 @@ namespace LibControls
             {
                 // This is an exact type match, so a control derived from TextBox would not be
                 // cleared.
-                if (item.GetType() == new TextBox().GetType())
+                if (item.GetType() == typeof(TextBox))
                 {
                     TextBox tBox = item as TextBox;
                     tBox.Clear();
@@ -165,7 +165,7 @@ namespace LibControls
             }
             foreach (Control item in tableLayoutPanel3.Controls)
             {
-                if (item.GetType() == new TextBox().GetType())
+                if (item.GetType() == typeof(TextBox))
                 {
                     TextBox tBox = item as TextBox;
                     tBox.Clear();
@@ -176,9 +176,9 @@ namespace LibControls
 
         private void pictureBox_logo_MouseDown(object sender, MouseEventArgs e)
         {
-            BinFrom();
+            ShowLogoForm();
         }
-        private void BinFrom()
+        private void ShowLogoForm()
         {
             if (pictureBox_logo.Image != null)
             {

@@ -103,7 +103,7 @@ namespace LibControls
                 document.Add(pr);
                 pr.Clear();
                 Paragraph paragraph1 = new Paragraph(PCIRMeter.LangSub.thisLangString("reportPage_irImage") + " & " + PCIRMeter.LangSub.thisLangString("reportPage_viImage"), Boldfont);
-                paragraph1.Alignment = (1);
+                paragraph1.Alignment = Element.ALIGN_CENTER;
                 document.Add(pr);
                 document.Add(paragraph1);
                 pr.Clear();
@@ -111,8 +111,8 @@ namespace LibControls
             }
 
             #endregion
-            Chunk String = new Chunk(deviceDesc, highlightFont);
-            document.Add(String);
+            Chunk deviceDescChunk = new Chunk(deviceDesc, highlightFont);
+            document.Add(deviceDescChunk);
           
             document.Add(new Paragraph("\r\n"));
             Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
@@ -211,7 +211,7 @@ namespace LibControls
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ListPointData.Count + 1);
                 table1.Cellspacing = 0;
                 table1.Cellpadding = 2;
-                table1.DefaultHorizontalAlignment = (1);
+                table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
                 table1.Width = 100;
@@ -261,7 +261,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -306,7 +306,7 @@ namespace LibControls
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 gp.Dispose();
                                 bp1.Dispose();
-                                bmpImg.Alignment = (0);
+                                bmpImg.Alignment = Image.ALIGN_LEFT;
                                 p10.Add(bmpImg);
                             }
                         }
@@ -317,7 +317,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;
@@ -355,7 +355,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -395,7 +395,7 @@ namespace LibControls
                                 // as long.
                                 gp.DrawImage(getBackedImage[k], 0, 0, 330, 160);
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
-                                bmpImg.Alignment = (0);
+                                bmpImg.Alignment = Image.ALIGN_LEFT;
                                 p10.Add(bmpImg);
                             }
                         }
@@ -406,7 +406,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
 
                         table1.Width = 100;
@@ -500,7 +500,7 @@ namespace LibControls
                 document.Add(pr);
                 pr.Clear();
                 Paragraph paragraph1 = new Paragraph(PCIRMeter.LangSub.thisLangString("reportPage_irImage") + " & " + PCIRMeter.LangSub.thisLangString("reportPage_viImage"), Boldfont);
-                paragraph1.Alignment = (1);
+                paragraph1.Alignment = Element.ALIGN_CENTER;
                 document.Add(pr);
                 document.Add(paragraph1);
                 pr.Clear();
@@ -508,8 +508,8 @@ namespace LibControls
             }
 
             #endregion
-            Chunk String = new Chunk(ReportList[i].deviceDesc, highlightFont);
-            document.Add(String);
+            Chunk deviceDescChunk = new Chunk(ReportList[i].deviceDesc, highlightFont);
+            document.Add(deviceDescChunk);
             document.Add(new Paragraph("\r\n"));
             Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
@@ -598,7 +598,7 @@ namespace LibControls
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ReportList[i].ReportList_PointList.Count + 1);
                 table1.Cellspacing = 0;
                 table1.Cellpadding = 2;
-                table1.DefaultHorizontalAlignment = (1);
+                table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
                 table1.Width = 100;
@@ -639,7 +639,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -679,7 +679,7 @@ namespace LibControls
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
                                 gp.Dispose();
                                 bp1.Dispose();
-                                bmpImg.Alignment = (0);
+                                bmpImg.Alignment = Image.ALIGN_LEFT;
                                 p10.Add(bmpImg);
                             }
                         }
@@ -690,7 +690,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;
@@ -723,7 +723,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -763,7 +763,7 @@ namespace LibControls
                                 // area, in area order.
                                 gp.DrawImage(ReportList[i].GetBackedImage[k], 0, 0, 330, 160);
                                 Image bmpImg = Image.GetInstance(ToPng(bp1));
-                                bmpImg.Alignment = (0);
+                                bmpImg.Alignment = Image.ALIGN_LEFT;
                                 p10.Add(bmpImg);
                             }
                         }
@@ -774,7 +774,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
 
                         table1.Width = 100;
@@ -816,7 +816,7 @@ namespace LibControls
         /// Evaluated once when the type is initialised. Tupian builds picture paths from this
         /// value.
         /// </summary>
-        private static string abcsss = System.Windows.Forms.Application.StartupPath.ToString();
+        private static string startupPath = System.Windows.Forms.Application.StartupPath;
 
         //RTF文件
         private bool RtfFileVersionTwo(string path, bool isFileList)
@@ -912,8 +912,7 @@ namespace LibControls
             table.AddCell(cell);
             //标题 
 
-            Cell cell2 = new Cell();
-            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseChinese, 12, iTextSharp.text.Font.BOLD)));
+            Cell cell2 = new Cell(new Phrase(fileSaveName, new Font(baseChinese, 12, iTextSharp.text.Font.BOLD)));
             //设置单元格表框是否可见
             cell2.Border = 0;
 
@@ -930,32 +929,32 @@ namespace LibControls
                 // Logo fit: the height is capped at 30, and the width follows the aspect ratio,
                 // capped at 100. For example, a 200 x 50 logo gives 200 * 30 / 50 = 120, which is
                 // capped to 100, so it is drawn at 100 x 30. A logo of 30 x 30 or less keeps its
-                // size. logoHeight is passed as the drawn width and logoWidth as the drawn height.
-                int logoWidth = 30;
-                int logoHeight = 0;
+                // size.
+                int logoHeight = 30;
+                int logoWidth = 0;
                 if (pictureBox_logo.Image.Width > 30 || pictureBox_logo.Image.Height > 30)
                 {
-                    if (pictureBox_logo.Image.Height < logoWidth)
+                    if (pictureBox_logo.Image.Height < logoHeight)
                     {
-                        logoWidth = pictureBox_logo.Image.Height;
+                        logoHeight = pictureBox_logo.Image.Height;
                     }
-                    logoHeight = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoWidth) / ((double)pictureBox_logo.Image.Height)));
-                    if (logoHeight > 100)
+                    logoWidth = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoHeight) / ((double)pictureBox_logo.Image.Height)));
+                    if (logoWidth > 100)
                     {
-                        logoHeight = 100;
+                        logoWidth = 100;
                     }
                 }
                 else
                 {
-                    logoHeight = pictureBox_logo.Image.Width;
-                    logoWidth = pictureBox_logo.Image.Height;
+                    logoWidth = pictureBox_logo.Image.Width;
+                    logoHeight = pictureBox_logo.Image.Height;
                 }
                 // The target is always 100 x 30. Any area the logo does not cover stays
                 // transparent.
                 Bitmap bitmap = new Bitmap(100, 30);
                 Graphics g = Graphics.FromImage(bitmap);
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoHeight, logoWidth);
+                g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoWidth, logoHeight);
                
                 Image staticRectImage = Image.GetInstance(ToPng(bitmap));
                 staticRectImage.Alignment = (Image.ALIGN_RIGHT);
@@ -1034,7 +1033,7 @@ namespace LibControls
             iTextSharp.text.Table t3 = new iTextSharp.text.Table(2, 3);
             t3.Cellspacing = 0;
             t3.Cellpadding = 2;
-            t3.DefaultHorizontalAlignment = (1);
+            t3.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             // The label column gets one third of the width and the value column two thirds.
             int[] widths3 = { 50, 100 };          
             t3.SetWidths(widths3);
@@ -1066,7 +1065,7 @@ namespace LibControls
             iTextSharp.text.Table t4 = new iTextSharp.text.Table(2, 3);
             t4.Cellspacing = 0;
             t4.Cellpadding = 2;
-            t4.DefaultHorizontalAlignment = (1);
+            t4.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             t4.SetWidths(widths3);
             t4.Width = (100);
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_manufacturer"), headFont));
@@ -1089,7 +1088,7 @@ namespace LibControls
             iTextSharp.text.Table t5 = new iTextSharp.text.Table(2, 3);
             t5.Cellspacing = 0;
             t5.Cellpadding = 2;
-            t5.DefaultHorizontalAlignment = (1);
+            t5.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             t5.SetWidths(widths3);
             t5.Width = (100);
             t5.AddCell(new Phrase(label_customerName.Text, headFont));
@@ -1150,8 +1149,6 @@ namespace LibControls
             // Same front page as the RTF export. The PDF header uses only a HeaderFooter, and the
             // image sections use smaller PDF-specific sizes.
             Document document = new Document(PageSize.A4, 50, 50, 50, 50);
-            DateTime dt = System.DateTime.Now;
-            string strLongDate = dt.ToLongDateString();
 
             //资源文件中加载字符串以及图标
             ResourceManager resources = new ResourceManager(this.GetType());
@@ -1232,8 +1229,7 @@ namespace LibControls
             cell.VerticalAlignment = Cell.ALIGN_TOP;
             table.AddCell(cell);
             //标题 
-            Cell cell2 = new Cell();
-            cell2 = new Cell(new Phrase(fileSaveName, new Font(baseFont, 10, iTextSharp.text.Font.BOLD)));
+            Cell cell2 = new Cell(new Phrase(fileSaveName, new Font(baseFont, 10, iTextSharp.text.Font.BOLD)));
             //设置单元格表框是否可见
             cell2.Border = 0;
 
@@ -1247,31 +1243,31 @@ namespace LibControls
             //logo设计
             if (pictureBox_logo.Image != null)
             {
-                int logoWidth = 30;
-                int logoHeight = 0;
+                int logoHeight = 30;
+                int logoWidth = 0;
                 // Same logo fit as the RTF export: at most 100 wide and 30 high, with the aspect
                 // ratio kept. A 200 x 50 logo is drawn at 100 x 30.
                 if (pictureBox_logo.Image.Width > 30 || pictureBox_logo.Image.Height > 30)
                 {
-                    if (pictureBox_logo.Image.Height < logoWidth)
+                    if (pictureBox_logo.Image.Height < logoHeight)
                     {
-                        logoWidth = pictureBox_logo.Image.Height;
+                        logoHeight = pictureBox_logo.Image.Height;
                     }
-                    logoHeight = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoWidth) / ((double)pictureBox_logo.Image.Height)));
-                    if (logoHeight > 100)
+                    logoWidth = (int)(((double)pictureBox_logo.Image.Width) * (((double)logoHeight) / ((double)pictureBox_logo.Image.Height)));
+                    if (logoWidth > 100)
                     {
-                        logoHeight = 100;
+                        logoWidth = 100;
                     }
                 }
                 else
                 {
-                    logoHeight = pictureBox_logo.Image.Width;
-                    logoWidth = pictureBox_logo.Image.Height;
+                    logoWidth = pictureBox_logo.Image.Width;
+                    logoHeight = pictureBox_logo.Image.Height;
                 }
                 Bitmap bitmap = new Bitmap(100, 30);
                 Graphics g = Graphics.FromImage(bitmap);
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoHeight, logoWidth);
+                g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoWidth, logoHeight);
                 Image staticRectImage = Image.GetInstance(ToPng(bitmap));
                 staticRectImage.Alignment = (Image.ALIGN_RIGHT);
                 bitmap.Dispose();
@@ -1328,7 +1324,7 @@ namespace LibControls
             iTextSharp.text.Table t3 = new iTextSharp.text.Table(2, 3);
             t3.Cellspacing = 0;
             t3.Cellpadding = 2;
-            t3.DefaultHorizontalAlignment = (1);
+            t3.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             int[] widths3 = { 50, 100 };          
             t3.SetWidths(widths3);
             t3.Width = (100);
@@ -1355,7 +1351,7 @@ namespace LibControls
             iTextSharp.text.Table t4 = new iTextSharp.text.Table(2, 3);
             t4.Cellspacing = 0;
             t4.Cellpadding = 2;
-            t4.DefaultHorizontalAlignment = (1);
+            t4.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             t4.SetWidths(widths3);
             t4.Width = (100);
             t4.AddCell(new Phrase(PCIRMeter.LangSub.thisLangString("reportPage_manufacturer"), headFont));
@@ -1377,7 +1373,7 @@ namespace LibControls
             iTextSharp.text.Table t5 = new iTextSharp.text.Table(2, 3);
             t5.Cellspacing = 0;
             t5.Cellpadding = 2;
-            t5.DefaultHorizontalAlignment = (1);
+            t5.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
             t5.SetWidths(widths3);
             t5.Width = (100);
             t5.AddCell(new Phrase(label_customerName.Text, headFont));
@@ -1491,7 +1487,7 @@ namespace LibControls
                 document.Add(pr);
                 pr.Clear();
                 Paragraph paragraph1 = new Paragraph(PCIRMeter.LangSub.thisLangString("reportPage_irImage") + " & " + PCIRMeter.LangSub.thisLangString("reportPage_viImage"), Boldfont);
-                paragraph1.Alignment = (1);
+                paragraph1.Alignment = Element.ALIGN_CENTER;
                 document.Add(pr);
                 document.Add(paragraph1);
                 pr.Clear();
@@ -1499,8 +1495,8 @@ namespace LibControls
             }
 
             #endregion
-            Chunk String = new Chunk(deviceDesc, highlightFont);
-            document.Add(String);
+            Chunk deviceDescChunk = new Chunk(deviceDesc, highlightFont);
+            document.Add(deviceDescChunk);
             document.Add(new Paragraph("\n"));
             Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
@@ -1587,7 +1583,7 @@ namespace LibControls
                 table1.Cellspacing = 0;
                 // Padding 1 keeps the PDF tables tighter than the RTF ones, which use 2.
                 table1.Cellpadding = 1;
-                table1.DefaultHorizontalAlignment = (1);
+                table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
                 table1.Width = 100;
@@ -1630,7 +1626,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 1;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -1692,7 +1688,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;
@@ -1738,7 +1734,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -1795,7 +1791,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;
@@ -1872,7 +1868,7 @@ namespace LibControls
                 document.Add(pr);
                 pr.Clear();
                 Paragraph paragraph1 = new Paragraph(PCIRMeter.LangSub.thisLangString("reportPage_irImage") + " & " + PCIRMeter.LangSub.thisLangString("reportPage_viImage"), Boldfont);
-                paragraph1.Alignment = (1);
+                paragraph1.Alignment = Element.ALIGN_CENTER;
                 document.Add(pr);
                 document.Add(paragraph1);
                 pr.Clear();
@@ -1880,8 +1876,8 @@ namespace LibControls
             }
 
             #endregion
-            Chunk String = new Chunk(ReportList[i].deviceDesc, highlightFont);
-            document.Add(String);
+            Chunk deviceDescChunk = new Chunk(ReportList[i].deviceDesc, highlightFont);
+            document.Add(deviceDescChunk);
             document.Add(new Paragraph("\r\n"));
             Chunk chunk = new Chunk(LangSub.thisLangString("reportPage_gen_info"), new Font(baseFont, 12, iTextSharp.text.Font.BOLD));
             chunk.SetUnderline(1, -2);
@@ -1964,7 +1960,7 @@ namespace LibControls
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ReportList[i].ReportList_PointList.Count + 1);
                 table1.Cellspacing = 0;
                 table1.Cellpadding = 1;
-                table1.DefaultHorizontalAlignment = (1);
+                table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                 int[] widthsHead1 = { 50, 130, 100, 130, 130, 100, 100 };
                 table1.SetWidths(widthsHead1);
                 table1.Width = 100;
@@ -2006,7 +2002,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 1;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -2068,7 +2064,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;
@@ -2102,7 +2098,7 @@ namespace LibControls
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
                     table1.Cellspacing = 0;
                     table1.Cellpadding = 2;
-                    table1.DefaultHorizontalAlignment = (1);
+                    table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                     int[] widthsHead2 = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                     table1.SetWidths(widthsHead2);
                     table1.Width = 100;
@@ -2158,7 +2154,7 @@ namespace LibControls
                         table1 = new iTextSharp.text.Table(9, 1);
                         table1.Cellspacing = 0;
                         table1.Cellpadding = 2;
-                        table1.DefaultHorizontalAlignment = (1);
+                        table1.DefaultHorizontalAlignment = Element.ALIGN_CENTER;
                         table1.SetWidths(widthsHead2);
                         table1.Width = 100;
                         j++;

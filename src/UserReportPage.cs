@@ -153,8 +153,8 @@ namespace LibControls
 
 		//已定颜色的风格 
 		ColorStyle styleColor;
-		Color color1 = CControlsStyle.color_Green;
-		Color color2 = CControlsStyle.color_Black;
+		Color releasedColor = CControlsStyle.color_Green;
+		Color pressedColor = CControlsStyle.color_Black;
 
 		private float maxImgTemperature;//红外图最大温度
 		private float minImgTemperature;//红外图最小温度
@@ -857,10 +857,10 @@ namespace LibControls
         /// <summary>
         /// Only stores the file name. The report title box is filled in OnLoad from this value.
         /// </summary>
-        public UserReportPage(string fiileName)
+        public UserReportPage(string fileName)
         {
             InitializeComponent();
-            getFileName = fiileName;
+            getFileName = fileName;
         }
         protected override void OnLoad(EventArgs e)
         {
@@ -1187,39 +1187,38 @@ namespace LibControls
         private void changeStyleColor(ColorStyle styleColor)
         {
             // Only the first three styles change the background of the control and the report
-            // panel. The last two keep whatever background was set before. color1 and color2 hold
-            // the released and pressed button colours of the style.
-            ColorStyle colorStyle = styleColor;
-            switch (colorStyle)
+            // panel. The last two keep whatever background was set before. releasedColor and
+            // pressedColor hold the button colours of the style.
+            switch (styleColor)
             {
                 case ColorStyle.WhiteBlackGreen:
                     //按钮颜色
-                    color1 = CControlsStyle.color_Green;
-                    color2 = CControlsStyle.color_Black;
+                    releasedColor = CControlsStyle.color_Green;
+                    pressedColor = CControlsStyle.color_Black;
                     tableLayoutPanel_report.BackColor =this.BackColor = CControlsStyle.color_Black;
 
                     break;
                 case ColorStyle.WhiteBlackBlue:
                     //按钮颜色
-                    color1 = CControlsStyle.color_Blue1;
-                    color2 = CControlsStyle.color_Black;
+                    releasedColor = CControlsStyle.color_Blue1;
+                    pressedColor = CControlsStyle.color_Black;
                     tableLayoutPanel_report.BackColor = this.BackColor = CControlsStyle.color_Black;
                     break;
                 case ColorStyle.WhiteBlueOrange:
                     //按钮颜色
-                    color1 = CControlsStyle.color_Orange;
-                    color2 = CControlsStyle.color_Blue2;
+                    releasedColor = CControlsStyle.color_Orange;
+                    pressedColor = CControlsStyle.color_Blue2;
                     tableLayoutPanel_report.BackColor = this.BackColor = CControlsStyle.color_Blue1;
                     break;
                 case ColorStyle.WhiteBlackDarkBlue:
                     //按钮颜色
-                    color1 = CControlsStyle.color_DarkBlue;
-                    color2 = CControlsStyle.color_Black;
+                    releasedColor = CControlsStyle.color_DarkBlue;
+                    pressedColor = CControlsStyle.color_Black;
                     break;
                 case ColorStyle.WhiteLightGreenOrange:
                     //按钮颜色
-                    color1 = CControlsStyle.color_LightOrange;
-                    color2 = CControlsStyle.color_Blue3;
+                    releasedColor = CControlsStyle.color_LightOrange;
+                    pressedColor = CControlsStyle.color_Blue3;
                     break;
                 default:
                     break;
