@@ -202,11 +202,11 @@ namespace LibControls
             {
 
                 //加入添加点的数据
-                string strYjdtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
-                Paragraph pragraph1 = new Paragraph(strYjdtxt, Boldfont);
+                string pointTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
+                Paragraph pointParagraph = new Paragraph(pointTitle, Boldfont);
 
                 //添加文件表头
-                document.Add(pragraph1);
+                document.Add(pointParagraph);
                 // One row per point plus one header row.
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ListPointData.Count + 1);
                 table1.Cellspacing = 0;
@@ -250,9 +250,9 @@ namespace LibControls
                 {
                     // The line section always begins on a new page.
                     document.NewPage();
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     // Each table holds at most two lines. After every pair it is replaced by a
@@ -347,9 +347,9 @@ namespace LibControls
                 {
                     // The area section also begins on a new page.
                     document.NewPage();
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -589,11 +589,11 @@ namespace LibControls
             {
 
                 //加入添加点的数据
-                string strYjdtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
-                Paragraph pragraph1 = new Paragraph(strYjdtxt, Boldfont);
+                string pointTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
+                Paragraph pointParagraph = new Paragraph(pointTitle, Boldfont);
 
                 //添加文件表头
-                document.Add(pragraph1);
+                document.Add(pointParagraph);
                 // One row per point of this entry plus a header row.
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ReportList[i].ReportList_PointList.Count + 1);
                 table1.Cellspacing = 0;
@@ -631,9 +631,9 @@ namespace LibControls
                 if (ReportList[i].ReportList_LineList != null || ReportList[i].ReportList_LineList.Count > 0)
                 {
                     document.NewPage();
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -715,9 +715,9 @@ namespace LibControls
                 if (ReportList[i].ReportList_RectList != null || ReportList[i].ReportList_RectList.Count > 0)
                 {
                     document.NewPage();
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -956,8 +956,8 @@ namespace LibControls
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoWidth, logoHeight);
                
-                Image staticRectImage = Image.GetInstance(ToPng(bitmap));
-                staticRectImage.Alignment = (Image.ALIGN_RIGHT);
+                Image logoImage = Image.GetInstance(ToPng(bitmap));
+                logoImage.Alignment = (Image.ALIGN_RIGHT);
                 bitmap.Dispose();
                 g.Dispose();
 
@@ -965,7 +965,7 @@ namespace LibControls
                 cell1.Border = 0;
                 cell1.HorizontalAlignment = (Cell.ALIGN_LEFT);
                 cell1.VerticalAlignment = (Cell.ALIGN_TOP);
-                cell1.Add(staticRectImage);
+                cell1.Add(logoImage);
                 table.AddCell(cell1);
             }
             else
@@ -1268,15 +1268,15 @@ namespace LibControls
                 Graphics g = Graphics.FromImage(bitmap);
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(this.pictureBox_logo.Image, 0, 0, logoWidth, logoHeight);
-                Image staticRectImage = Image.GetInstance(ToPng(bitmap));
-                staticRectImage.Alignment = (Image.ALIGN_RIGHT);
+                Image logoImage = Image.GetInstance(ToPng(bitmap));
+                logoImage.Alignment = (Image.ALIGN_RIGHT);
                 bitmap.Dispose();
                 g.Dispose();
                 Cell cell1 = new Cell();
                 cell1.Border = 0;
                 cell1.HorizontalAlignment = (Cell.ALIGN_LEFT);
                 cell1.VerticalAlignment = (Cell.ALIGN_TOP);
-                cell1.Add(staticRectImage);
+                cell1.Add(logoImage);
                 table.AddCell(cell1);
             }
             else
@@ -1574,11 +1574,11 @@ namespace LibControls
             {
 
                 //加入添加点的数据
-                string strYjdtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
-                Paragraph pragraph1 = new Paragraph(strYjdtxt, Boldfont);
+                string pointTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
+                Paragraph pointParagraph = new Paragraph(pointTitle, Boldfont);
 
                 //添加文件表头
-                document.Add(pragraph1);
+                document.Add(pointParagraph);
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ListPointData.Count + 1);
                 table1.Cellspacing = 0;
                 // Padding 1 keeps the PDF tables tighter than the RTF ones, which use 2.
@@ -1618,9 +1618,9 @@ namespace LibControls
             {
                 if (ListLineData != null || ListLineData.Count > 0)
                 {
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -1726,9 +1726,9 @@ namespace LibControls
             {
                 if (ListRectData != null || ListRectData.Count > 0)
                 {
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\n", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\n", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -1952,11 +1952,11 @@ namespace LibControls
             {
 
                 //加入添加点的数据
-                string strYjdtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
-                Paragraph pragraph1 = new Paragraph(strYjdtxt, Boldfont);
+                string pointTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageDotAdany");
+                Paragraph pointParagraph = new Paragraph(pointTitle, Boldfont);
 
                 //添加文件表头
-                document.Add(pragraph1);
+                document.Add(pointParagraph);
                 iTextSharp.text.Table table1 = new iTextSharp.text.Table(7, ReportList[i].ReportList_PointList.Count + 1);
                 table1.Cellspacing = 0;
                 table1.Cellpadding = 1;
@@ -1994,9 +1994,9 @@ namespace LibControls
             {
                 if (ReportList[i].ReportList_LineList != null || ReportList[i].ReportList_LineList.Count > 0)
                 {
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageCurstAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\r", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\r", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
@@ -2090,9 +2090,9 @@ namespace LibControls
                     // Areas begin on a new page here. The lines block of this overload adds no
                     // trailing page break of its own.
                     document.NewPage();
-                    string XLtxt = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
+                    string sectionTitle = PCIRMeter.LangSub.thisLangString("reportPage_irImageRectAdany");
                     Paragraph p10 = new Paragraph("", Boldfont);
-                    p10.Add(new Chunk(XLtxt + "\n", p10.Font));
+                    p10.Add(new Chunk(sectionTitle + "\n", p10.Font));
                     document.Add(p10);
                     p10.Clear();
                     iTextSharp.text.Table table1 = new iTextSharp.text.Table(9, 1);
